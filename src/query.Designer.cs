@@ -530,6 +530,7 @@ namespace AnimalDrug
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "关联管理";
             this.Load += new System.EventHandler(this.query_Load);
+            this.Leave += new System.EventHandler(this.query_Leave);
             this.contextMenuStrip1.ResumeLayout(false);
             this.panelEx1.ResumeLayout(false);
             this.panelEx1.PerformLayout();
