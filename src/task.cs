@@ -416,7 +416,7 @@ namespace AnimalDrug
             string fileName = taskNO + "rescode" + drugid;
             StreamReader streamReader = new StreamReader(pathSave + fileName + ".txt");
             progressBarX1.Value = 0;
-            progressBarX1.Maximum = Convert.ToInt32(streamReader.ReadLine());//计算进度条
+            progressBarX1.Maximum = Convert.ToInt32(streamReader.ReadLine().Split('^')[0]);//计算进度条
             progressBarX1.Visible = true;
             DataTable dtable = new DataTable();
             dtable.Columns.Add("code", typeof(string));

@@ -108,17 +108,25 @@ namespace AnimalDrug.Tests
 
         public static T Get<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, Any).GetValue(target);
+            return (T)Field(target, name).GetValue(target);
         }
 
         public static void Set(object target, string name, object value)
         {
-            target.GetType().GetField(name, Any).SetValue(target, value);
+            Field(target, name).SetValue(target, value);
+        }
+
+        static FieldInfo Field(object target, string name)
+        {
+            for (Type type = target.GetType(); ; type = type.BaseType)
+                if (type.GetField(name, Any) != null) return type.GetField(name, Any);
         }
 
         public static object Call(object target, string name, params object[] args)
         {
-            MethodInfo method = target.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length);
+            Type type = target.GetType();
+            while (!type.GetMethods(Any).Any(m => m.Name == name)) type = type.BaseType;
+            MethodInfo method = type.GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length);
             try { return method.Invoke(target, args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
