@@ -206,7 +206,7 @@ namespace AnimalDrug
                         + ",codeZPL='" + SqlText(codeZPL) + "',msg1ZPL='" + SqlText(msg1ZPL)
                         + "',msg2ZPL='" + SqlText(msg2ZPL) + "',prdateZPL='" + SqlText(prdateZPL)
                         + "',vadateZPL='" + SqlText(vadateZPL) + "',btdateZPL='" + SqlText(btdateZPL)
-                        + "' WHERE productid=" + productid;
+                        + "' WHERE productid=" + productid + " AND codeLevel=" + codeLevelIndex.ToString();
             sqlStr = sqlStr + " ELSE INSERT INTO base_print Values(" + productid + "," + codeLevelIndex.ToString() + ","
             + Ctl_PrintNum.Value.ToString() + ",'" + SqlText(codeZPL) + "','" + SqlText(msg1ZPL) + "','" + SqlText(msg2ZPL) + "','" + SqlText(prdateZPL) + "','"
             + SqlText(vadateZPL) + "','" + SqlText(btdateZPL) + "','^MD10')";
