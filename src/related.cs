@@ -120,12 +120,14 @@ namespace AnimalDrug
             {
                 // parag stores the channel letter followed by a running number. Characters 2 to 6
                 // are taken as an integer, so "A00012" gives 12 and the next parent is numbered
-                // 13. With no rows, MAX is NULL, Convert gives 0, and numbering starts at 1.
+                // 13. With no rows, MAX is NULL (DBNull), taken as 0, and numbering starts at 1.
                 str = "SELECT MAX(CONVERT(int,substring(parag,2,5))) FROM " + G_Rescode + " WHERE taskNo='" + G_TaskNo + "' AND codeLevel=" + fatherLevel + " AND Left(parag,1)='" + chanel + "'";
-                Int32 row = Convert.ToInt32(SqlServer.GetScalar(str)) + 1;
+                Object maxIndex = SqlServer.GetScalar(str);
+                Int32 row = (Convert.IsDBNull(maxIndex) ? 0 : Convert.ToInt32(maxIndex)) + 1;
                 // {replace} becomes the free code plus the product description, and {numINDEX}
-                // becomes the running parent number computed above.
-                Printer_Event(chanel, PrintClass[fatherLevel - 1].Replace("{replace}", O.ToString() + G_codeRest).Replace("{numINDEX}", row.ToString()));
+                // becomes the running parent number computed above. PrintClass[0] holds the
+                // level-2 template and PrintClass[1] the level-3 one.
+                Printer_Event(chanel, PrintClass[fatherLevel - 2].Replace("{replace}", O.ToString() + G_codeRest).Replace("{numINDEX}", row.ToString()));
                 // The generated parent goes through the same check as a scanned one, so it is
                 // marked used and triggers the relation step.
                 CheckCode_Event(fatherLevel, O.ToString(), chanel);
@@ -1264,7 +1266,7 @@ namespace AnimalDrug
             str = str.Remove(str.Length - 1) + ")";
             SqlServer.ExecuteCommand(str);
             Ctl_box.Checked = false;
-            GetlabelScan_Event(Chanel.Substring(0, 1), 1);   //更新码数
+            GetlabelScan_Event(Chanel.Substring(1, 1), 1);   //更新码数
         }
 
         /// <summary>

@@ -93,7 +93,7 @@ namespace AnimalDrug.Tests
         public static void Ini(params string[] settings)
         {
             string path = Path.Combine(BaseDir, "AnimalDrug.ini");
-            if (defaultIni == null) defaultIni = File.ReadAllText(path);
+            if (defaultIni == null) defaultIni = File.ReadAllText(Path.Combine(root, "src", "AnimalDrug.ini"));
             var lines = new List<string>();
             string section = "";
             foreach (string line in defaultIni.Split('\n'))
@@ -239,7 +239,7 @@ namespace AnimalDrug.Tests
         {
             Thread.Sleep(waitMilliseconds);
             var bytes = new byte[Peer.BytesToRead];
-            Peer.Read(bytes, 0, bytes.Length);
+            if (bytes.Length > 0) Peer.Read(bytes, 0, bytes.Length);
             return bytes;
         }
 
