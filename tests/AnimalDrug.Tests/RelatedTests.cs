@@ -190,7 +190,7 @@ namespace AnimalDrug.Tests
                 Assert.Equal("1级码：残码", line.Label("lab_ErrA"));
                 Assert.Equal(Relay("01", "11"), line["PLCcom.PortName"].Read());
                 Assert.Equal(Hex("1B", "56", "17"), line["othercomA.monitor"].Read());
-                Assert.Equal(1, line.List("1A").Count);
+                Assert.Single(line.List("1A"));
             }
         }
 
