@@ -24,6 +24,25 @@ namespace AnimalDrug.Tests
         }
 
         [Fact]
+        public void ProductionScreenReopensHandheldScannerWhenActiveAgain()
+        {
+            Host.Reset();
+            using (var scanner = new Pty())
+            {
+                Host.Ini("system.ScanGan=" + scanner.Port);
+                Form main = Host.Main("admin");
+                related production = Host.Open<related>(main, "生产关联");
+                var port = Host.Get<System.IO.Ports.SerialPort>(production, "serialPort7");
+                Assert.True(port.IsOpen);
+                Host.Open<task>(main, "任务管理");
+                port.Close();
+                Host.Open<related>(main, "生产关联");
+                Assert.True(port.IsOpen);
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void LoginAcceptsOnlyUserInBaseUser()
         {
             Host.Reset();
