@@ -862,13 +862,13 @@ namespace AnimalDrug
             Control[] control = this.Controls.Find("listBox" + codeLevel.ToString() + Channel, true);//在Form上找相应级别的ListBox
             ListBox lb = control[0] as ListBox;
             string SqlStr="";
-            // Removes one full group from the front. At level 2 it also deletes level-2 rows whose
-            // parent is the removed code.
+            // Removes one full group from the front. At level 2 it also deletes the level-1 rows
+            // whose parent is the removed code.
             for (int i = 0; i < G_Ratio[codeLevel - 1]; i++)
             {
                 SqlStr += "DELETE FROM " + G_Rescode + " WHERE code='" + SqlLiteral(lb.Items[0].ToString()) + "';";
                 if (codeLevel == 2)
-                    SqlStr += "DELETE FROM " + G_Rescode + " WHERE codeLevel='" + codeLevel + "' AND FatherCode='" + SqlLiteral(lb.Items[0].ToString()) + "';";
+                    SqlStr += "DELETE FROM " + G_Rescode + " WHERE codeLevel='" + (codeLevel - 1) + "' AND FatherCode='" + SqlLiteral(lb.Items[0].ToString()) + "';";
                 lb.Items.RemoveAt(0);
             }
             SqlServer.ExecuteCommand(SqlStr);

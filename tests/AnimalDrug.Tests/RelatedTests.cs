@@ -300,6 +300,31 @@ namespace AnimalDrug.Tests
         }
 
         [Fact]
+        public void BrokenCaseScanCleansItsBoxesAndTheirUnits()
+        {
+            Host.Reset();
+            Data("1:2:4");
+            using (var line = new Line(Scanners, Run, "system.Cleaner3=1"))
+            {
+                line.Start("T1");
+                long unit = 1;
+                foreach (long box in new long[] { 101, 102 })
+                {
+                    line.Scan("scaner1A", Line(unit++));
+                    line.Scan("scaner1A", Line(unit++));
+                    line.Scan("scaner2A", Line(box));
+                }
+                line["PLCcom.PortName"].Read();
+                line.Scan("scaner3A", "2026");
+                Assert.Equal("3级码：残码", line.Label("lab_ErrA"));
+                Assert.Empty(line.List("2A"));
+                Assert.Equal("0", line.Label("Lab_taskON"));
+                Assert.Equal(0, Host.Scalar("SELECT COUNT(code) FROM rescode501 WHERE taskNo='T1'"));
+                Assert.Equal(Relay("03", "13"), line["PLCcom.PortName"].Read());
+            }
+        }
+
+        [Fact]
         public void HandheldScannerFindsCodeAndClearsItsGroup()
         {
             Host.Reset();
