@@ -203,7 +203,6 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\+\s*(\u0001\d+\u0001)", "|| $1");
             sql = Regex.Replace(sql, @"\bCONVERT\s*\(\s*int\s*,", "CONVERT_INT(", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bLEFT\s*\(", "T_LEFT(", RegexOptions.IgnoreCase);
-            sql = Regex.Replace(sql, @"\bsubstring\s*\(", "substr(", RegexOptions.IgnoreCase);
             for (Match top = LastTop(sql); top != null; top = LastTop(sql))
             {
                 int end = EndOfSelect(sql, top.Index + top.Length);
