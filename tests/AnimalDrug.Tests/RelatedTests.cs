@@ -85,6 +85,18 @@ namespace AnimalDrug.Tests
             Host.Exec("INSERT INTO rescode501 (code) VALUES " + string.Join(",", free));
         }
 
+        /// <summary>Channel A scans units 1-4 into boxes 101 and 102 (ratio 1:2:4).</summary>
+        static void FillTwoBoxes(Line line)
+        {
+            long unit = 1;
+            foreach (long box in new long[] { 101, 102 })
+            {
+                line.Scan("scaner1A", Line(unit++));
+                line.Scan("scaner1A", Line(unit++));
+                line.Scan("scaner2A", Line(box));
+            }
+        }
+
         [Fact]
         public void LoadTaskShowsProductAndReloadsCodesInProgress()
         {
@@ -259,13 +271,7 @@ namespace AnimalDrug.Tests
             using (var line = new Line(Scanners, Run, "system.printPallet=1"))
             {
                 line.Start("T1");
-                long unit = 1;
-                foreach (long box in new long[] { 101, 102 })
-                {
-                    line.Scan("scaner1A", Line(unit++));
-                    line.Scan("scaner1A", Line(unit++));
-                    line.Scan("scaner2A", Line(box));
-                }
+                FillTwoBoxes(line);
                 Assert.Equal(new[] { Host.Code(101), Host.Code(102) }, line.List("2A"));
                 line["othercomA.printer"].Read();
                 line.Scan("scaner3A", Line(201));
@@ -307,13 +313,7 @@ namespace AnimalDrug.Tests
             using (var line = new Line(Scanners, Run, "system.Cleaner3=1"))
             {
                 line.Start("T1");
-                long unit = 1;
-                foreach (long box in new long[] { 101, 102 })
-                {
-                    line.Scan("scaner1A", Line(unit++));
-                    line.Scan("scaner1A", Line(unit++));
-                    line.Scan("scaner2A", Line(box));
-                }
+                FillTwoBoxes(line);
                 line["PLCcom.PortName"].Read();
                 line.Scan("scaner3A", "2026");
                 Assert.Equal("3级码：残码", line.Label("lab_ErrA"));
