@@ -137,6 +137,16 @@ namespace AnimalDrug.Tests
             Call(form, handler ?? button + "_Click", Get<object>(form, button), EventArgs.Empty);
         }
 
+        /// <summary>Clicks a product or task row of a screen's grid (its product name cell), and double-clicks it if asked.</summary>
+        public static void SelectRow(Form screen, int row, bool doubleClick)
+        {
+            DataGridView grid = Get<DataGridView>(screen, "dataGridView1");
+            grid.CurrentCell = grid.Rows[row].Cells["productName"];
+            var args = new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row);
+            Call(screen, "dataGridView1_CellClick", grid, args);
+            if (doubleClick) Call(screen, "dataGridView1_CellDoubleClick", grid, args);
+        }
+
         /// <summary>The main window behind the licence check, signed in as userid.</summary>
         public static Form Main(string userid)
         {

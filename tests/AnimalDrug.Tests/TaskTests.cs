@@ -19,14 +19,7 @@ namespace AnimalDrug.Tests
 
         static DataGridView Grid(task screen) { return Host.Get<DataGridView>(screen, "dataGridView1"); }
 
-        static void Select(task screen, int row, bool doubleClick = false)
-        {
-            DataGridView grid = Grid(screen);
-            grid.CurrentCell = grid.Rows[row].Cells["productName"];
-            var args = new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row);
-            Host.Call(screen, "dataGridView1_CellClick", grid, args);
-            if (doubleClick) Host.Call(screen, "dataGridView1_CellDoubleClick", grid, args);
-        }
+        static void Select(task screen, int row, bool doubleClick = false) { Host.SelectRow(screen, row, doubleClick); }
 
         /// <summary>A 1:2 product whose task T1 was produced: 4 units in boxes 101 and 102.</summary>
         static void ProducedTask(int status = 0)

@@ -18,15 +18,6 @@ namespace AnimalDrug.Tests
             return screen;
         }
 
-        static void Pick(template screen, int row, bool product)
-        {
-            DataGridView grid = Host.Get<DataGridView>(screen, "dataGridView1");
-            grid.CurrentCell = grid.Rows[row].Cells[0];
-            var args = new DataGridViewCellEventArgs(0, row);
-            Host.Call(screen, "dataGridView1_CellClick", grid, args);
-            if (product) Host.Call(screen, "dataGridView1_CellDoubleClick", grid, args);
-        }
-
         static T Control<T>(template screen, string name) { return Host.Get<T>(screen, name); }
 
         /// <summary>Picks a level (which loads its template, or says there is none) and saves the editor's fields.</summary>
@@ -87,7 +78,7 @@ namespace AnimalDrug.Tests
             Host.Reset();
             Host.Product(1, "501", "1:2:10");
             template screen = OpenTemplate();
-            Pick(screen, 0, false);
+            Host.SelectRow(screen, 0, false);
             Assert.Equal("模版保存成功", Save(screen, 1, "监管码", 4, 2));
             Assert.Equal(2, Host.Scalar("SELECT printNum FROM base_print WHERE productid=99999 AND codeLevel=2"));
 
@@ -115,7 +106,7 @@ namespace AnimalDrug.Tests
             Host.Reset();
             Host.Product(1, "501", "1:2:10");
             template screen = OpenTemplate();
-            Pick(screen, 0, true);
+            Host.SelectRow(screen, 0, true);
             Assert.Equal("模版保存成功", Save(screen, 2, "三级", 3, 1));
             Assert.Equal("模版保存成功", Save(screen, 1, "二级", 5, 2));
             Assert.Equal("模版保存成功", Save(screen, 1, "二级改", 5, 3));
@@ -151,7 +142,7 @@ namespace AnimalDrug.Tests
             {
                 Host.Ini("system.printer=" + printer.Port);
                 template screen = OpenTemplate();
-                Pick(screen, 0, true);
+                Host.SelectRow(screen, 0, true);
                 Control<ComboBox>(screen, "Ctl_GetLevel").SelectedIndex = 0;
                 Control<RadioButton>(screen, "radioButton1").Checked = true;
                 Control<NumericUpDown>(screen, "Ctl_GetPrintTotal").Value = 2;
@@ -176,7 +167,7 @@ namespace AnimalDrug.Tests
             Host.Reset();
             Host.Product(1, "501", "1:2");
             template screen = OpenTemplate();
-            Pick(screen, 0, true);
+            Host.SelectRow(screen, 0, true);
             Control<RadioButton>(screen, "radioButton2").Checked = true;
             Control<TextBox>(screen, "Ctl_getCode").Text = "123";
             using (var dialogs = new Dialogs())
