@@ -109,21 +109,20 @@ namespace AnimalDrug
         /// <summary>
         /// 打开子窗体，已打开则激活
         /// </summary>
-        public T ShowChild<T>() where T : Form, new()
+        private void ShowChild<T>() where T : Form, new()
         {
             foreach (Form child in MdiChildren)
             {
                 if (child is T)
                 {
                     child.Activate();
-                    return (T)child;
+                    return;
                 }
             }
             T form = new T();
             form.MdiParent = this;
             form.WindowState = FormWindowState.Maximized;
             form.Show();
-            return form;
         }
 
         //生产界面再次激活时重新打开掌贝

@@ -39,12 +39,6 @@ namespace SqlServerStandIn
             connection.CreateFunction("CONVERT_INT", (string text) => text == null ? (long?)null : long.Parse(text.Trim()));
         }
 
-        /// <summary>Runs a batch without sending results (the schema).</summary>
-        public void ExecuteBatch(string sql, Dictionary<string, object> parameters)
-        {
-            Run(sql, parameters, new TdsWriter());
-        }
-
         /// <summary>Runs a batch and writes its results, row counts or error as TDS tokens.</summary>
         public void Run(string sql, Dictionary<string, object> parameters, TdsWriter reply)
         {

@@ -22,7 +22,7 @@ namespace SqlServerStandIn
             string schema = args.Length > 2 ? args[2] : Path.Combine(AppContext.BaseDirectory, "schema.sql");
             bool isNew = !File.Exists(dbFile);
             var database = new Database("Data Source=" + dbFile);
-            if (isNew) database.ExecuteBatch(File.ReadAllText(schema), null);
+            if (isNew) database.Run(File.ReadAllText(schema), null, new TdsWriter());
 
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
