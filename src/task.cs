@@ -624,7 +624,7 @@ namespace AnimalDrug
         private void 复制ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (dataGridView1.CurrentCell == null) return;
-            if (dataGridView1.CurrentCell.Value.ToString() != "")
+            if (Convert.ToString(dataGridView1.CurrentCell.Value) != "")
                 Clipboard.SetText(dataGridView1.CurrentCell.Value.ToString());
         }
         #endregion

@@ -262,6 +262,7 @@ namespace AnimalDrug
         /// </summary>
         private void Ctl_CodeLevel_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (Ctl_CodeLevel.SelectedIndex < 0) return;
             string productid = Ctl_tplName.Text == "(通用模板)" ? "99999" : SqlNumber(dataGridView1.CurrentRow.Cells["productid"].Value);
             string sqlStr = "SELECT * FROM base_print WHERE productid=" + productid + " AND CodeLevel=" + (Ctl_CodeLevel.SelectedIndex + 1).ToString();
             SqlDataReader myReader = SqlServer.GetReader(sqlStr);

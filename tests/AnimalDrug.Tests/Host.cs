@@ -55,7 +55,7 @@ namespace AnimalDrug.Tests
             server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + db + "\" \"" + Path.Combine(root, "db", "schema.sql") + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true });
             server.StandardOutput.ReadLine();
-            AppDomain.CurrentDomain.ProcessExit += delegate { if (!server.HasExited) server.Kill(); };
+            AppDomain.CurrentDomain.DomainUnload += delegate { if (!server.HasExited) server.Kill(); };
             Type helper = App.GetType("AnimalDrug.SqlHelper");
             helper.GetField("ConnectionStr", Any).SetValue(null, "Data Source=127.0.0.1," + port + ";Initial Catalog=AnimalDrug;User ID=sa;Password=sa;Encrypt=False");
             sqlHelper = Activator.CreateInstance(helper);

@@ -295,6 +295,9 @@ namespace AnimalDrug.Tests
             Select(screen, 0);
             Host.Call(screen, "复制ToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal("药品1", Clipboard.GetText());
+            Grid(screen).CurrentCell = Grid(screen).Rows[0].Cells["taskNo"];
+            Host.Call(screen, "复制ToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal("药品1", Clipboard.GetText());
         }
     }
 }

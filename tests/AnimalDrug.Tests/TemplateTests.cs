@@ -77,6 +77,7 @@ namespace AnimalDrug.Tests
         {
             Host.Reset();
             Host.Product(1, "501", "1:2:10");
+            Host.Product(2, "502", "1:20");
             template screen = OpenTemplate();
             Host.SelectRow(screen, 0, false);
             Assert.Equal("模版保存成功", Save(screen, 1, "监管码", 4, 2));
@@ -98,6 +99,10 @@ namespace AnimalDrug.Tests
             Assert.Equal("200,20", Control<TextBox>(screen, "Ctl_PTcode").Text);
             Assert.Equal(4, Control<IntegerInput>(screen, "Ctl_CodeSize").Value);
             Assert.Equal(2, Control<IntegerInput>(screen, "Ctl_PrintNum").Value);
+
+            using (new Dialogs()) Control<ComboBox>(screen, "Ctl_CodeLevel").SelectedIndex = 2;
+            Host.SelectRow(screen, 1, true);
+            Assert.DoesNotContain("三级码", Control<ComboBox>(screen, "Ctl_CodeLevel").Items.Cast<string>());
         }
 
         [Fact]
