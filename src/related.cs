@@ -432,6 +432,7 @@ namespace AnimalDrug
                                                                    
                 string[] strTemp = myReader["tagRatio"].ToString().Split(':');
                 G_Ratio[0] = Convert.ToInt32(strTemp[1]);
+                G_Ratio[1] = 0;
                 if (strTemp.Length == 3)
                 {
                     // The ratio text is split on colons. "1:10" gives G_Ratio[0]=10. "1:5:20"
@@ -1274,8 +1275,8 @@ namespace AnimalDrug
         /// </summary>
         public void ScanGan_Open()
         {
-            // Reopening the scanner reloads a task already selected.
-            if (G_TaskNo.Length > 3)
+            // Reopening the scanner reloads a task already selected while the line is stopped.
+            if (G_TaskNo.Length > 3 && G_RunStatus != 1)
             {
                 buttonX1_Click(null, null);  //查看任务
             }

@@ -102,9 +102,13 @@ namespace AnimalDrug.Tests
         {
             Host.Reset();
             Data("1:2");
+            Host.Product(2, "601", "1:2:4");
+            Host.Task("T2", 2, "601");
             Host.Exec("INSERT INTO rescode501 (code,codelevel,useStatus,taskNo,parag,parag2,parag3) VALUES ('" + Host.Code(1) + "',1,1,'T1','A1','1','001'),('" + Host.Code(2) + "',1,1,'T1','A1','2','002'),('" + Host.Code(3) + "',1,2,'T1','B1','3','001')");
             using (var line = new Line(new string[0]))
             {
+                line.Load("T2");
+                Assert.Equal(new[] { 2, 2 }, Host.Get<int[]>(line.Screen, "G_Ratio"));
                 Host.Get<ComboBox>(line.Screen, "textBox1").Text = "T1";
                 Host.Call(line.Screen, "textBox1_KeyPress", null, new KeyPressEventArgs('\r'));
                 Assert.Equal("药品1", line.Label("Lab_ProductName"));
@@ -112,6 +116,7 @@ namespace AnimalDrug.Tests
                 Assert.Equal("00001", line.Label("Lab_markNum"));
                 Assert.Equal(new[] { Host.Code(1) }, line.List("1A"));
                 Assert.Equal("3", line.Label("Lab_taskON"));
+                Assert.Equal(new[] { 2, 0 }, Host.Get<int[]>(line.Screen, "G_Ratio"));
                 Assert.True(Host.Get<Button>(line.Screen, "buttonX2").Enabled);
             }
         }

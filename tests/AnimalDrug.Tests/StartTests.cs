@@ -27,6 +27,8 @@ namespace AnimalDrug.Tests
         public void ProductionScreenReopensHandheldScannerWhenActiveAgain()
         {
             Host.Reset();
+            Host.Product(1, "501", "1:2");
+            Host.Task("RW2401", 1, "501");
             using (var scanner = new Pty())
             {
                 Host.Ini("system.ScanGan=" + scanner.Port);
@@ -34,10 +36,14 @@ namespace AnimalDrug.Tests
                 related production = Host.Open<related>(main, "生产关联");
                 var port = Host.Get<System.IO.Ports.SerialPort>(production, "serialPort7");
                 Assert.True(port.IsOpen);
+                Host.Get<ComboBox>(production, "textBox1").Text = "RW2401";
+                Host.Click(production, "buttonX1");
+                Host.Click(production, "buttonX2");
                 Host.Open<task>(main, "任务管理");
                 port.Close();
                 Host.Open<related>(main, "生产关联");
                 Assert.True(port.IsOpen);
+                Assert.Equal(1, production.G_RunStatus);
                 main.Close();
             }
         }
