@@ -125,13 +125,16 @@ namespace AnimalDrug
             form.Show();
         }
 
-        //生产界面再次激活时重新打开掌贝
+        //生产、查询界面再次激活时重新打开掌贝
         private void mainForm_MdiChildActivate(object sender, EventArgs e)
         {
-            related production = ActiveMdiChild as related;
-            if (production != null && lastChild != null && lastChild != production)
-                production.ScanGan_Open();
-            if (ActiveMdiChild != null) lastChild = ActiveMdiChild;
+            if (ActiveMdiChild == null) return;
+            if (lastChild != null && lastChild != ActiveMdiChild)
+            {
+                if (ActiveMdiChild is related) ((related)ActiveMdiChild).ScanGan_Open();
+                if (ActiveMdiChild is query) ((query)ActiveMdiChild).query_Load(null, EventArgs.Empty);
+            }
+            lastChild = ActiveMdiChild;
         }
 
         //运行中关闭则先停止生产线

@@ -245,13 +245,13 @@ namespace AnimalDrug
                 return;
             }
             //记录操作
-            SqlServer.ExecuteCommand("INSERT INTO base_record (userid,pageName,buttonName,recordDate,contents) VALUES ('" + EscapeSql(MdiParent.Tag.ToString()) + "','" + this.Text + "','" + btn.Text + "','" + System.DateTime.Now.ToString() + "','替换" + EscapeSql(TXT_Query.Text) + "为" + EscapeSql(TXT_Replace.Text) + "')");
-            sql = "SELECT * FROM rescode" + queryDrugid + " WHERE code='" + EscapeSql(TXT_Query.Text) + "'";
+            SqlServer.ExecuteCommand("INSERT INTO base_record (userid,pageName,buttonName,recordDate,contents) VALUES ('" + EscapeSql(MdiParent.Tag.ToString()) + "','" + this.Text + "','" + btn.Text + "','" + System.DateTime.Now.ToString() + "','替换" + EscapeSql(TXT_Query.Text.Trim()) + "为" + EscapeSql(TXT_Replace.Text) + "')");
+            sql = "SELECT * FROM rescode" + queryDrugid + " WHERE code='" + EscapeSql(TXT_Query.Text.Trim()) + "'";
             System.Data.SqlClient.SqlDataReader sqlReader = SqlServer.GetReader(sql);
             sqlReader.Read();
             sql = "UPDATE rescode"+queryDrugid+" SET parag2='" + EscapeSql(sqlReader["parag2"].ToString()) + "',parag3='" + EscapeSql(sqlReader["parag3"].ToString()) + "',parag='" + EscapeSql(sqlReader["parag"].ToString()) + "',fathercode='" + EscapeSql(sqlReader["fathercode"].ToString()) + "',codelevel=" + sqlReader["codelevel"].ToString() + ",useStatus=" + sqlReader["useStatus"].ToString() + ",taskNo='" + EscapeSql(sqlReader["taskNO"].ToString()) + "' WHERE code='" + EscapeSql(TXT_Replace.Text) + "';";
             //更新子级
-            String sql2 = "UPDATE rescode"+queryDrugid+" SET parag=null,parag2=null,parag3=null,fathercode=null,useStatus=0,taskno=null WHERE code='" + EscapeSql(TXT_Query.Text) + "';UPDATE rescode"+queryDrugid+" SET fathercode='" + EscapeSql(TXT_Replace.Text) + "' WHERE fathercode='" + EscapeSql(TXT_Query.Text) + "';";
+            String sql2 = "UPDATE rescode"+queryDrugid+" SET parag=null,parag2=null,parag3=null,fathercode=null,useStatus=0,taskno=null WHERE code='" + EscapeSql(TXT_Query.Text.Trim()) + "';UPDATE rescode"+queryDrugid+" SET fathercode='" + EscapeSql(TXT_Replace.Text) + "' WHERE fathercode='" + EscapeSql(TXT_Query.Text.Trim()) + "';";
             sqlReader.Close();
             sqlReader.Dispose();
             if (SqlServer.ExecuteCommand(sql) == 1)//先赋值备用码
@@ -317,7 +317,7 @@ namespace AnimalDrug
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void query_Load(object sender, EventArgs e)
+        public void query_Load(object sender, EventArgs e)
         {
             IniHelper ini = new IniHelper();
             G_devNum = ini.GetValStr("system", "devNum");

@@ -112,7 +112,7 @@ namespace AnimalDrug.Tests
         {
             Data();
             query screen = Open();
-            Query(screen, Host.Code(101));
+            Query(screen, Host.Code(101) + " ");
             var replace = Host.Get<TextBox>(screen, "TXT_Replace");
             replace.Text = "2026";
             Assert.Equal("您输入的监管码不符合规则", Click(screen, "Btn_Replace"));

@@ -49,6 +49,24 @@ namespace AnimalDrug.Tests
         }
 
         [Fact]
+        public void QueryScreenReopensHandheldScannerWhenActiveAgain()
+        {
+            Host.Reset();
+            using (var scanner = new Pty())
+            {
+                Host.Ini("system.ScanGan=" + scanner.Port);
+                Form main = Host.Main("admin");
+                var port = Host.Get<System.IO.Ports.SerialPort>(Host.Open<query>(main, "查询"), "serialPort1");
+                Assert.True(port.IsOpen);
+                Host.Open<task>(main, "任务管理");
+                port.Close();
+                Host.Open<query>(main, "查询");
+                Assert.True(port.IsOpen);
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void LoginAcceptsOnlyUserInBaseUser()
         {
             Host.Reset();
