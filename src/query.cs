@@ -322,7 +322,7 @@ namespace AnimalDrug
             IniHelper ini = new IniHelper();
             G_devNum = ini.GetValStr("system", "devNum");
             string scanCom = ini.GetValStr("system", "ScanGan");
-            if (scanCom.Length >= 4) serialPort1.PortName = scanCom;
+            if (scanCom.Length >= 4 && !serialPort1.IsOpen) serialPort1.PortName = scanCom;
 
             G_MonterCom = ini.GetValStr("othercomA", "monitor");//监视器串口
             if (serialPort1.PortName != "COM" && !serialPort1.IsOpen)

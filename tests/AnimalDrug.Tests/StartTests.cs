@@ -56,6 +56,7 @@ namespace AnimalDrug.Tests
             {
                 Host.Ini("system.ScanGan=" + scanner.Port);
                 Form main = Host.Main("admin");
+                Host.Open<task>(main, "任务管理");
                 var port = Host.Get<System.IO.Ports.SerialPort>(Host.Open<query>(main, "查询"), "serialPort1");
                 Assert.True(port.IsOpen);
                 Host.Open<task>(main, "任务管理");
