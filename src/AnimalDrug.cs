@@ -236,7 +236,7 @@ namespace AnimalDrug
         /// </summary>
         public void Close()
         {
-            if (Connection.State != ConnectionState.Closed)
+            if (Connection != null && Connection.State != ConnectionState.Closed)
             {
                 Connection.Close();
             }

@@ -18,14 +18,15 @@ namespace AnimalDrug
             GC.Collect();
 
             var ls = new LabelManager2.ApplicationClass();
-            // The template path comes from codeZPL; opening happens outside the try, so a bad path
-            // or empty table throws to the caller.
-            ls.Documents.Open(GetTable.Rows[0]["codeZPL"].ToString(), false);
-            LabelManager2.Document doc = ls.ActiveDocument;
+            LabelManager2.Document doc = null;
 
 
             try
             {
+                // The template path comes from codeZPL; a bad path or an empty table shows the
+                // message box like any other failure.
+                ls.Documents.Open(GetTable.Rows[0]["codeZPL"].ToString(), false);
+                doc = ls.ActiveDocument;
 
                 // printNum must fit in Int16, or Convert throws and a message box is shown instead
                 // of printing.
@@ -59,14 +60,17 @@ namespace AnimalDrug
                 }
                 doc.Printer.SwitchTo(G_printer, "UBS001", true);
                 doc.PrintDocument(iNum);//打印份数
-                // Quit runs only after a successful print; on an exception the LabelManager2
-                // instance is left open.
-                ls.Quit();
             }
             catch (Exception err)
             {
                 MessageBox.Show("错误信息：" + err.Message);
                 return;
+            }
+            finally
+            {
+                // The document is closed and the LabelManager2 instance quit, printed or not.
+                if (doc != null) doc.Close();
+                ls.Quit();
             }
         }
 

@@ -12,8 +12,8 @@ namespace AnimalDrug
             // running copy skips launching.
             if (Process.GetProcessesByName("ScreenKey").ToList().Count == 0)
             {
-                // Path depends on the current directory, not the executable's folder.
-                System.Diagnostics.Process.Start(Environment.CurrentDirectory + "\\ScreenKey.exe");
+                // The helper sits in the executable's folder, whatever the current directory is.
+                System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\ScreenKey.exe");
             }
         }
     }

@@ -493,11 +493,11 @@ namespace AnimalDrug
                     MessageBox.Show("您没有该权限");
                     return;
                 }
-                //记录操作
-                SqlServer.ExecuteCommand("INSERT INTO base_record (userid,pageName,buttonName,recordDate,contents) VALUES ('" + EscapeSql(MdiParent.Tag.ToString()) + "','" + this.Text + "','" + btn.Text + "','" + System.DateTime.Now.ToString() + "','" + EscapeSql(TXT_Task.Text) + "')");
                 DialogResult JG;
                 JG = MessageBox.Show("您确定全部解除关联吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (JG != DialogResult.Yes) return;
+                //记录操作
+                SqlServer.ExecuteCommand("INSERT INTO base_record (userid,pageName,buttonName,recordDate,contents) VALUES ('" + EscapeSql(MdiParent.Tag.ToString()) + "','" + this.Text + "','" + btn.Text + "','" + System.DateTime.Now.ToString() + "','" + EscapeSql(TXT_Task.Text) + "')");
                 //执行解绑
                 sql = "DELETE FROM rescode"+queryDrugid+" WHERE taskNo='" + EscapeSql(TXT_Task.Text.Trim()) + "'";
                 SqlServer.ExecuteCommand(sql);

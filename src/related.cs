@@ -1256,16 +1256,18 @@ namespace AnimalDrug
             if (MessageBox.Show("从" + (start + 1).ToString() + "到" + (start + G_Ratio[0]).ToString() + "个\n您确定解除关联吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
             string str = "DELETE FROM " + G_Rescode + " WHERE Code IN (";
-            // When the list is shorter than one group, only that many items are removed. start
-            // must still point inside the list, or Items[start] throws.
-            int indexNum = lb.Items.Count < G_Ratio[0] ? lb.Items.Count : G_Ratio[0];
+            // When the list ends before the group does, only the items from start to the end are
+            // removed.
+            int indexNum = lb.Items.Count - start < G_Ratio[0] ? lb.Items.Count - start : G_Ratio[0];
             for (int i = 0; i < indexNum; i++)
             {
                 str +=  "'"+SqlLiteral(lb.Items[start].ToString())+"',";
                 lb.Items.RemoveAt(start);
             }
             str = str.Remove(str.Length - 1) + ")";
-            SqlServer.ExecuteCommand(str);
+            Int32 delQuantity = SqlServer.ExecuteCommand(str);
+            G_hasDone -= delQuantity;  //已完成减去删除条目
+            Lab_taskON.Text = G_hasDone.ToString();
             Ctl_box.Checked = false;
             GetlabelScan_Event(Chanel.Substring(1, 1), 1);   //更新码数
         }

@@ -61,7 +61,7 @@ namespace AnimalDrug
             dataGridView1.Rows.Clear();
             string Cmdstr = "SELECT b.*,a.taskNo,a.quantity,a.batchNo,a.produceDate,a.validDate,case a.TaskStatus When 0 Then '在产任务' When 1 Then '已导出' When 2 Then '已清空' END  AS taskStatus" +
                 " FROM base_task As a,base_product As b WHERE a.productid=b.productid";
-            if (textBox6.Text.Trim().Length > 1)
+            if (textBox6.Text.Trim().Length >= 1)
                 Cmdstr += " AND taskno Like '%" + SqlText(textBox6.Text.Trim()) + "%'";
             if (comboBox4.Text == "未完成")
                 Cmdstr += " AND taskStatus=0";
@@ -234,8 +234,8 @@ namespace AnimalDrug
             if (get_parag*parag_1 < get_count) get_parag++;
             string path_ = Path.GetDirectoryName(e6.Argument.ToString()) + "\\" + Path.GetFileNameWithoutExtension(e6.Argument.ToString());
             for (int i = 1; i <= get_parag ; i++)
+            using (XmlWriter writer = XmlWriter.Create(path_ + "_" + (i).ToString() + ".xml"))
             {
-                XmlWriter writer = XmlWriter.Create(path_ + "_" + (i).ToString() + ".xml");
                 writer.WriteStartDocument();
                 writer.WriteStartElement("DataList");
                 writer.WriteAttributeString("corpName", IniClass.GetValStr("system", "corpName"));
@@ -379,19 +379,23 @@ namespace AnimalDrug
             string getTaskNO= SqlText(dataGridView1.CurrentRow.Cells["taskno"].Value.ToString());
             string cmdStrN = "UPDATE rescode" + dataGridView1.CurrentRow.Cells["drugid"].Value.ToString() + " SET useStatus=2 WHERE taskno='" + getTaskNO + "' AND useStatus=9";
             SqlServer.ExecuteCommand(cmdStrN);
-            cmdStrN = "UPDATE base_task SET taskStatus=1 WHERE taskNO='" + getTaskNO + "'";
-            SqlServer.ExecuteCommand(cmdStrN);
-            dataGridView1.CurrentRow.Cells["taskstatus"].Value = "已导出";
+            // A failed export leaves the task's status as it was.
+            if (e8.Error == null)
+            {
+                cmdStrN = "UPDATE base_task SET taskStatus=1 WHERE taskNO='" + getTaskNO + "'";
+                SqlServer.ExecuteCommand(cmdStrN);
+                dataGridView1.CurrentRow.Cells["taskstatus"].Value = "已导出";
+            }
             SqlServer.Close();
             dataGridView1.Enabled = true;
             progressBarX1.Visible = false;
-            btn_export.Enabled = false;
-            btn_clean.Enabled = true;
+            btn_export.Enabled = e8.Error != null;
+            btn_clean.Enabled = dataGridView1.CurrentRow.Cells["taskstatus"].Value.ToString() == "已导出";
             btn_del.Enabled = true;
             btn_inF.Enabled = true;
             buttonX1.Enabled = true;
             buttonX3.Enabled = true;
-            MessageBox.Show("完成文件导出");
+            MessageBox.Show(e8.Error == null ? "完成文件导出" : "错误信息：" + e8.Error.Message);
         }
         #endregion
 
@@ -414,45 +418,47 @@ namespace AnimalDrug
             string taskNO = dataGridView1.CurrentRow.Cells["taskNo"].Value.ToString();
             string pathSave = Application.StartupPath + "\\backUP\\";
             string fileName = taskNO + "rescode" + drugid;
-            StreamReader streamReader = new StreamReader(pathSave + fileName + ".txt");
-            progressBarX1.Value = 0;
-            progressBarX1.Maximum = Convert.ToInt32(streamReader.ReadLine().Split('^')[0]);//计算进度条
-            progressBarX1.Visible = true;
-            DataTable dtable = new DataTable();
-            dtable.Columns.Add("code", typeof(string));
-            dtable.Columns.Add("fatherCode", typeof(string));
-            dtable.Columns.Add("codelevel", typeof(Int16));
-            dtable.Columns.Add("useStatus", typeof(Int16));
-            dtable.Columns.Add("taskNo", typeof(string));
-            dtable.Columns.Add("printStatus", typeof(byte));
-            dtable.Columns.Add("parag", typeof(string));
-            dtable.Columns.Add("parag2", typeof(string));
-
-            while (!streamReader.EndOfStream)
+            using (StreamReader streamReader = new StreamReader(pathSave + fileName + ".txt"))
             {
-                string[] textAll = streamReader.ReadLine().Split(',');
-                if (textAll[2] == "1") progressBarX1.Value += 1;//计算进度条
-                DataRow drow = dtable.NewRow();
-                drow["code"] = textAll[0];
-                drow["fatherCode"] = textAll[1];
-                drow["codeLevel"] = textAll[2];
-                drow["useStatus"] = 2;
-                drow["taskNo"] =taskNO;
-                drow["printStatus"] = 1;
-                drow["parag"] = textAll[3];
-                drow["parag2"] = null;
-                dtable.Rows.Add(drow);
-                Cnt++;
-                if (Cnt > 10000 && Cnt % 10000 == 0)
+                progressBarX1.Value = 0;
+                progressBarX1.Maximum = Convert.ToInt32(streamReader.ReadLine().Split('^')[0]);//计算进度条
+                progressBarX1.Visible = true;
+                DataTable dtable = new DataTable();
+                dtable.Columns.Add("code", typeof(string));
+                dtable.Columns.Add("fatherCode", typeof(string));
+                dtable.Columns.Add("codelevel", typeof(Int16));
+                dtable.Columns.Add("useStatus", typeof(Int16));
+                dtable.Columns.Add("taskNo", typeof(string));
+                dtable.Columns.Add("printStatus", typeof(byte));
+                dtable.Columns.Add("parag", typeof(string));
+                dtable.Columns.Add("parag2", typeof(string));
+
+                while (!streamReader.EndOfStream)
                 {
-                    bulkcopy(dtable, "rescode" + drugid);
-                    dtable.Clear();
+                    string[] textAll = streamReader.ReadLine().Split(',');
+                    if (textAll[2] == "1") progressBarX1.Value += 1;//计算进度条
+                    DataRow drow = dtable.NewRow();
+                    drow["code"] = textAll[0];
+                    drow["fatherCode"] = textAll[1];
+                    drow["codeLevel"] = textAll[2];
+                    drow["useStatus"] = 2;
+                    drow["taskNo"] =taskNO;
+                    drow["printStatus"] = 1;
+                    drow["parag"] = textAll[3];
+                    drow["parag2"] = null;
+                    dtable.Rows.Add(drow);
+                    Cnt++;
+                    if (Cnt > 10000 && Cnt % 10000 == 0)
+                    {
+                        bulkcopy(dtable, "rescode" + drugid);
+                        dtable.Clear();
+                    }
                 }
+                bulkcopy(dtable, "rescode" + drugid);
+                dtable.Clear();
+                streamReader.Close();
+                streamReader.Dispose();
             }
-            bulkcopy(dtable, "rescode" + drugid);
-            dtable.Clear();
-            streamReader.Close();
-            streamReader.Dispose();
             File.Delete(pathSave + fileName + ".txt");
 
             dataGridView1.CurrentRow.Cells["taskStatus"].Value = "已导出";
@@ -571,7 +577,10 @@ namespace AnimalDrug
                 string get_Drugid = dataGridView1.CurrentRow.Cells["drugid"].Value.ToString();
                 string get_taskNO = dataGridView1.CurrentRow.Cells["taskno"].Value.ToString();
                 string cmdStr = "DELETE FROM rescode" + get_Drugid + " WHERE taskNo='" + SqlText(get_taskNO) + "'";//清空任务
-                if (SqlServer.ExecuteCommand(cmdStr) > 0)
+                // The codes are deleted only once their backup was written.
+                if (e8.Error != null)
+                    MessageBox.Show("错误信息：" + e8.Error.Message);
+                else if (SqlServer.ExecuteCommand(cmdStr) > 0)
                 {
                     dataGridView1.CurrentRow.Cells["taskStatus"].Value = "已清空";
                     cmdStr = "UPDATE base_task SET taskStatus=2 WHERE taskNO='" + SqlText(get_taskNO) + "'";

@@ -43,7 +43,9 @@ namespace AnimalDrug
         {
             string[] a = new string[2];
             a = Ctl_PTcode.Text.Split(new Char[]{','});
-            pictureBox1.Location = new Point(Convert.ToInt32(a[0]), Convert.ToInt32(a[1]));
+            // A position that fails G_point, such as a half-typed one, leaves the code where it is.
+            if (G_point.IsMatch(Ctl_PTcode.Text))
+                pictureBox1.Location = new Point(Convert.ToInt32(a[0]), Convert.ToInt32(a[1]));
             pictureBox1.Width = 40 * Ctl_CodeSize.Value;
             pictureBox1.Height = 40 * Ctl_CodeSize.Value;
         }
@@ -294,8 +296,8 @@ namespace AnimalDrug
                 integerInput1.Value = Convert.ToInt32((getRegex.Match(myReader["prdateZPL"].ToString())).Value.Substring(4).Replace(",", ""));
                 integerInput2.Value = Convert.ToInt32((getRegex.Match(myReader["vadateZPL"].ToString())).Value.Substring(4).Replace(",", ""));
                 integerInput3.Value = Convert.ToInt32((getRegex.Match(myReader["btdateZPL"].ToString())).Value.Substring(4).Replace(",", ""));
-                // "FO100,20" becomes "100,20". Zero coordinates do not match.
-                getRegex = new Regex("FO[1-9]\\d*,[1-9]\\d*");
+                // "FO100,20" becomes "100,20", and "FO0,20" becomes "0,20".
+                getRegex = new Regex("FO\\d+,\\d+");
                 Ctl_PTtop.Text = (getRegex.Match(myReader["msg1ZPL"].ToString())).Value.Substring(2);
                 Ctl_PTdown.Text = (getRegex.Match(myReader["msg2ZPL"].ToString())).Value.Substring(2);
                 Ctl_PTprd.Text = (getRegex.Match(myReader["prdateZPL"].ToString())).Value.Substring(2);
@@ -377,6 +379,12 @@ namespace AnimalDrug
                 }
                 sqlStr = "SELECT parag FROM " + SqlName("rescode" + drugid) + " WHERE code='" + SqlText(Ctl_getCode.Text) + "'";
                 object klx = SqlServer.GetScalar(sqlStr);
+                // A code that is not in this product's table is not printed.
+                if (klx == null)
+                {
+                    MessageBox.Show("输入的码不存在");
+                    return;
+                }
                 toPrentZPL(Ctl_getCode.Text + productInfo);
                 SqlServer.ExecuteCommand("UPDATE " + SqlName("rescode" + drugid) + " SET printStatus=1 WHERE code='" + SqlText(Ctl_getCode.Text) + "'");
             }
@@ -413,9 +421,9 @@ namespace AnimalDrug
                 serialPort1.Open();
             serialPort1.DiscardInBuffer();
             serialPort1.DiscardOutBuffer();
-            // The job is encoded as GB2312 bytes before writing, so the Chinese text is not sent
-            // as UTF-16.
-            byte[] buf = Encoding.GetEncoding("GB2312").GetBytes(ZPLcode);
+            // The job is encoded as UTF-8 bytes before writing, as ^CI28 tells the printer, so the
+            // Chinese text is not sent as UTF-16.
+            byte[] buf = Encoding.UTF8.GetBytes(ZPLcode);
             serialPort1.Write(buf, 0, buf.Length);
             serialPort1.Close();
 

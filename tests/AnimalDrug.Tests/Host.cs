@@ -201,7 +201,9 @@ namespace AnimalDrug.Tests
             foreach (Form form in Application.OpenForms) seen.Add(form);
             timer.Tick += delegate
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+                seen.IntersectWith(open);
+                foreach (Form form in open)
                 {
                     if (form.GetType() == messageBox && form.Visible)
                     {

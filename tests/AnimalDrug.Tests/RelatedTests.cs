@@ -339,13 +339,23 @@ namespace AnimalDrug.Tests
                 line.Start("T1");
                 line.Scan("scaner1A", Line(1));
                 line.Scan("scaner1A", Line(2));
-                line["system.ScanGan"].Scan(Host.Code(2));
-                Host.Raise(Host.Get<SerialPort>(line.Screen, "serialPort7"));
+                line.Scan("scaner1A", Line(3));
+                Action<long> clear = code =>
+                {
+                    line["system.ScanGan"].Scan(Host.Code(code));
+                    Host.Raise(Host.Get<SerialPort>(line.Screen, "serialPort7"));
+                    Host.Get<CheckBox>(line.Screen, "Ctl_box").Checked = true;
+                    Host.Click(line.Screen, "buttonX3");
+                };
+                clear(3);
+                Assert.Equal("从3到4个\n您确定解除关联吗？", line.Dialogs.Last);
+                Assert.Equal(new[] { Host.Code(1), Host.Code(2) }, line.List("1A"));
+                Assert.Equal("2", line.Label("Lab_taskON"));
+                clear(2);
                 Assert.Equal("在1A，第2", line.Label("Lab_Verify"));
-                Host.Get<CheckBox>(line.Screen, "Ctl_box").Checked = true;
-                Host.Click(line.Screen, "buttonX3");
                 Assert.Equal("从1到2个\n您确定解除关联吗？", line.Dialogs.Last);
                 Assert.Empty(line.List("1A"));
+                Assert.Equal("0", line.Label("Lab_taskON"));
                 Assert.Equal(0, Host.Scalar("SELECT COUNT(code) FROM rescode501 WHERE taskNo='T1'"));
             }
         }

@@ -161,20 +161,27 @@ namespace AnimalDrug.Tests
             ProducedTask();
             task screen = SearchTasks();
             string file = Path.Combine(Path.GetTempPath(), "export" + Guid.NewGuid().ToString("N") + ".xml");
+            string first = Path.ChangeExtension(file, null) + "_1.xml";
             using (var dialogs = new Dialogs())
             {
                 dialogs.OnDialog = form => SaveAs(screen, file);
+                Directory.CreateDirectory(first);
+                Host.Click(screen, "btn_export");
+                Host.WaitFor(() => dialogs.Last != null);
+                Assert.StartsWith("错误信息：", dialogs.Last);
+                Assert.Equal(0, Host.Scalar("SELECT taskStatus FROM base_task WHERE taskNo='T1'"));
+                Directory.Delete(first);
                 Host.Click(screen, "btn_export");
                 Host.WaitFor(() => dialogs.Last == "完成文件导出");
             }
-            XDocument xml = XDocument.Load(Path.ChangeExtension(file, null) + "_1.xml");
+            XDocument xml = XDocument.Load(first);
             Assert.Equal("品名1", xml.Root.Element("Product").Attribute("productName").Value);
             XElement batch = xml.Root.Element("Product").Element("Batch");
             Assert.Equal("B01", batch.Attribute("batchNo").Value);
             Assert.Equal(new[] { Host.Code(1), Host.Code(2), Host.Code(101), Host.Code(3), Host.Code(4), Host.Code(102) },
                          batch.Elements("Data").Select(d => d.Attribute("code").Value));
             Assert.Equal(1, Host.Scalar("SELECT taskStatus FROM base_task WHERE taskNo='T1'"));
-            Assert.Equal(1, Host.Scalar("SELECT COUNT(userid) FROM base_record WHERE userid='op' AND contents='T1'"));
+            Assert.Equal(2, Host.Scalar("SELECT COUNT(userid) FROM base_record WHERE userid='op' AND contents='T1'"));
         }
 
         static void SaveAs(task screen, string file)
@@ -222,6 +229,13 @@ namespace AnimalDrug.Tests
             string backup = Path.Combine(Application.StartupPath, "backUP", "T1rescode501.txt");
             using (var dialogs = new Dialogs())
             {
+                Directory.CreateDirectory(backup);
+                Host.Click(screen, "btn_clean");
+                Host.WaitFor(() => dialogs.Last.StartsWith("错误信息："));
+                Assert.Equal(6, Host.Scalar("SELECT COUNT(code) FROM rescode501"));
+                Directory.Delete(backup);
+
+                Select(screen, 0);
                 Host.Click(screen, "btn_clean");
                 Host.WaitFor(() => dialogs.Last == "操作成功");
                 Assert.True(File.Exists(backup));

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using Xunit;
@@ -30,7 +29,7 @@ namespace AnimalDrug.Tests
                 Control<CheckBox>(screen, "Ctl_Msg1Vis").Checked = true;
                 Control<TextBox>(screen, "Ctl_PTtop").Text = "30,40";
                 Control<IntegerInput>(screen, "Ctl_Msg1Font").Value = 36;
-                Control<TextBox>(screen, "Ctl_PTcode").Text = "200,20";
+                Control<TextBox>(screen, "Ctl_PTcode").Text = "0,20";
                 Control<IntegerInput>(screen, "Ctl_CodeSize").Value = codeSize;
                 Control<IntegerInput>(screen, "Ctl_PrintNum").Value = printNum;
                 Host.Click(screen, "buttonX2");
@@ -59,6 +58,9 @@ namespace AnimalDrug.Tests
             Control<IntegerInput>(screen, "Ctl_CodeSize").Value = 3;
             var code = Control<PictureBox>(screen, "pictureBox1");
             Assert.Equal(new Rectangle(50, 60, 120, 120), code.Bounds);
+            Control<TextBox>(screen, "Ctl_PTcode").Text = "70,";
+            Control<IntegerInput>(screen, "Ctl_CodeSize").Value = 2;
+            Assert.Equal(new Rectangle(50, 60, 80, 80), code.Bounds);
 
             Control<TextBox>(screen, "Ctl_PTtop").Text = "30,40";
             Control<TextBox>(screen, "Ctl_Msg1Txt").Text = " 第一行 ";
@@ -96,7 +98,7 @@ namespace AnimalDrug.Tests
             Assert.True(Control<CheckBox>(screen, "Ctl_Msg1Vis").Checked);
             Assert.Equal("30,40", Control<TextBox>(screen, "Ctl_PTtop").Text);
             Assert.Equal(36, Control<IntegerInput>(screen, "Ctl_Msg1Font").Value);
-            Assert.Equal("200,20", Control<TextBox>(screen, "Ctl_PTcode").Text);
+            Assert.Equal("0,20", Control<TextBox>(screen, "Ctl_PTcode").Text);
             Assert.Equal(4, Control<IntegerInput>(screen, "Ctl_CodeSize").Value);
             Assert.Equal(2, Control<IntegerInput>(screen, "Ctl_PrintNum").Value);
 
@@ -129,7 +131,7 @@ namespace AnimalDrug.Tests
                 Control<CheckBox>(screen, "Ctl_Msg1Vis").Checked = true;
                 Control<TextBox>(screen, "Ctl_Msg1Txt").Text = "兽药";
                 Host.Click(screen, "buttonX1");
-                string zpl = Encoding.GetEncoding("GB2312").GetString(printer.Read());
+                string zpl = printer.ReadText();
                 Assert.StartsWith("^XA^CI28^FO", zpl);
                 Assert.Contains("^FD兽药^FS", zpl);
                 Assert.EndsWith("^FDQM,B0600," + Host.Get<string>(screen, "codeTxt") + "^FS^XZ", zpl);
@@ -152,7 +154,7 @@ namespace AnimalDrug.Tests
                 Control<RadioButton>(screen, "radioButton1").Checked = true;
                 Control<NumericUpDown>(screen, "Ctl_GetPrintTotal").Value = 2;
                 Host.Click(screen, "buttonX4");
-                string zpl = Encoding.GetEncoding("GB2312").GetString(printer.Read());
+                string zpl = printer.ReadText();
                 Assert.Contains(Host.Code(1) + "，品名1，兽药字1，说明^FS^XZ", zpl);
                 Assert.Contains(Host.Code(2), zpl);
                 Assert.Equal(new[] { Host.Code(1), Host.Code(2) }, Host.Column("SELECT code FROM rescode501 WHERE printStatus=1 ORDER BY code"));
