@@ -366,7 +366,7 @@ namespace AnimalDrug
                     }
                     HexStringToByte("1B6C0102", Sports);
                     setCustomer("[二级码数量]" + n_right, Sports);
-                    if (Convert.ToInt32(G_Ratio[1]) > 0)
+                    if (G_Ratio[1] > 0)
                     {
                         if (lb.Items.Count == G_Ratio[1] && G_RunStatus == 1) HexStringToByte("1B5612",Sports);   //二级码满了，灯变绿
                     }           
@@ -637,12 +637,9 @@ namespace AnimalDrug
         //1a扫描枪的接受数据
         private void serialPort1A_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string codes;
-            MethodInvoker cc =null;
-            MethodInvoker ee = null;
             // DataReceived runs on a pool thread. ReadTo blocks until the configured terminator
             // arrives, and anything after it is then discarded.
-            codes = serialPort1A.ReadTo(G_LastCharA[0]);
+            string codes = serialPort1A.ReadTo(G_LastCharA[0]);
             serialPort1A.DiscardInBuffer();
             serialPort1A.DiscardOutBuffer();
             // Exactly one match is required for level 1. Levels 2 and 3 accept any match.
@@ -653,11 +650,10 @@ namespace AnimalDrug
                 // wrong product. Test mode skips this check.
                 if (codes.IndexOf(G_Rescode.Substring(7)) < 24 && G_test == false)    //非测试状态下，rescode号不符则剔废
                 {
-                    if (cc == null) cc = delegate()
-                        {
-                            lab_ErrA.Text = "1级码:窜品种";
-                        };
-                    this.Invoke(cc);
+                    this.Invoke(new MethodInvoker(delegate()
+                    {
+                        lab_ErrA.Text = "1级码:窜品种";
+                    }));
                     DriveRelay_Event(0, "A"); //剔废数据
                     HexStringToByte("1B5617",serialPort6A);
                     return;
@@ -668,11 +664,10 @@ namespace AnimalDrug
             }
             else
             {
-                if (ee == null) ee = delegate()
+                this.Invoke(new MethodInvoker(delegate()
                 {
                     lab_ErrA.Text = "1级码：残码";
-                };
-                this.Invoke(ee);
+                }));
                 DriveRelay_Event(0, "A"); //剔废数据
                 HexStringToByte("1B5617", serialPort6A);
             }
@@ -680,21 +675,17 @@ namespace AnimalDrug
 
         private void serialPort1B_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string codes;
-            MethodInvoker cc = null;
-            MethodInvoker ee = null;
-            codes = serialPort1B.ReadTo(G_LastCharB[0]);
+            string codes = serialPort1B.ReadTo(G_LastCharB[0]);
             serialPort1B.DiscardInBuffer();
             serialPort1B.DiscardOutBuffer();
             if (G_Regex.Matches(codes).Count == 1) //如果满足码识别的正则表达式
             {
                 if (codes.IndexOf(G_Rescode.Substring(7)) < 24 && G_test == false)    //非测试状态下，rescode号不符则剔废
                 {
-                    if (cc == null) cc = delegate()
+                    this.Invoke(new MethodInvoker(delegate()
                     {
                         lab_ErrB.Text = "1级码:窜品种";
-                    };
-                    this.Invoke(cc);
+                    }));
                     DriveRelay_Event(0,"B"); //剔废数据
                     HexStringToByte("1B5617",serialPort6B);
                     return;
@@ -703,11 +694,10 @@ namespace AnimalDrug
             }
             else
             {
-                if (ee == null) ee = delegate()
+                this.Invoke(new MethodInvoker(delegate()
                 {
                     lab_ErrB.Text = "1级码：残码";
-                };
-                this.Invoke(ee);
+                }));
                 DriveRelay_Event(0,"B"); //剔废数据
                 HexStringToByte("1B5617",serialPort6B);
             }
@@ -716,25 +706,21 @@ namespace AnimalDrug
 
         private void serialPort2A_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string codes;
-            MethodInvoker cc = null;
-            MethodInvoker ee = null;
             // The level-2 scan is not read until the level-1 list holds a full ratio. The bytes
             // stay in the port buffer and are read on the next DataReceived event once the
             // condition holds.
             if (listBox1A.Items.Count < G_Ratio[0]) return;
-            codes = serialPort2A.ReadTo(G_LastCharA[1]);  
+            string codes = serialPort2A.ReadTo(G_LastCharA[1]);  
             serialPort2A.DiscardInBuffer();
             serialPort2A.DiscardOutBuffer();
             if (G_Regex.IsMatch(codes))
             {
                 if (codes.IndexOf(G_Rescode.Substring(7)) < 24 && G_test == false)    //非测试状态下，rescode号不符则剔废
                 {
-                    if (cc == null) cc = delegate()
+                    this.Invoke(new MethodInvoker(delegate()
                     {
                         lab_ErrA.Text = "2级码：窜品种";
-                    };
-                    this.Invoke(cc);
+                    }));
                     // A wrong-product parent is only reported and not rejected, unlike level 1.
                     return;
                 }
@@ -742,11 +728,10 @@ namespace AnimalDrug
             }
             else
             {
-                if (ee == null) ee = delegate()
+                this.Invoke(new MethodInvoker(delegate()
                 {
                     lab_ErrA.Text = "2级码：残码";
-                };
-                this.Invoke(ee);
+                }));
                 DriveRelay_Event(1, "A"); //剔废数据
                 if (G_Cleaner2)
                     this.Invoke(pickOutHandler, new object[] { 1, "A" });  //由1级码剔除数据
@@ -755,33 +740,28 @@ namespace AnimalDrug
 
         private void serialPort2B_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string codes;
-            MethodInvoker cc = null;
-            MethodInvoker ee = null;
             if (listBox1B.Items.Count < G_Ratio[0]) return;
-            codes = serialPort2B.ReadTo(G_LastCharB[1]);    //2B:扫描二级码进行判定
+            string codes = serialPort2B.ReadTo(G_LastCharB[1]);    //2B:扫描二级码进行判定
             serialPort2B.DiscardInBuffer();
             serialPort2B.DiscardOutBuffer();
             if (G_Regex.IsMatch(codes))
             {
                 if (codes.IndexOf(G_Rescode.Substring(7)) < 24 && G_test == false)    //非测试状态下，rescode号不符则剔废
                 {
-                    if (cc == null) cc = delegate()
+                    this.Invoke(new MethodInvoker(delegate()
                     {
                         lab_ErrB.Text = "2级码：窜品种";
-                    };
-                    this.Invoke(cc);
+                    }));
                     return;
                 }
                 this.Invoke(codeHandler, new object[] { 2, codes ,"B"});  //启动事件
             }
             else
             {
-                if (ee == null) ee = delegate()
+                this.Invoke(new MethodInvoker(delegate()
                 {
                     lab_ErrB.Text = "2级码：残码";
-                };
-                this.Invoke(ee);
+                }));
                 DriveRelay_Event(1,"B"); //剔废数据
                 if (G_Cleaner2)
                     this.Invoke(pickOutHandler, new object[] { 1, "B" });  //由1级码剔除数据
@@ -790,33 +770,28 @@ namespace AnimalDrug
 
         private void serialPort3A_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string codes;
-            MethodInvoker cc = null;
-            MethodInvoker ee = null;
             if (listBox2A.Items.Count < G_Ratio[1]) return;
-            codes = serialPort3A.ReadTo(G_LastCharA[2]);
+            string codes = serialPort3A.ReadTo(G_LastCharA[2]);
             serialPort3A.DiscardInBuffer();
             serialPort3A.DiscardOutBuffer();
             if (G_Regex.IsMatch(codes))
             {
                 if (codes.IndexOf(G_Rescode.Substring(7)) < 24 && G_test == false)    //非测试状态下，rescode号不符则剔废
                 {
-                    if (cc == null) cc = delegate()
+                    this.Invoke(new MethodInvoker(delegate()
                     {
                         lab_ErrA.Text = "3级码：窜品种";
-                    };
-                    this.Invoke(cc);
+                    }));
                     return;
                 }
                 this.Invoke(codeHandler, new object[] { 3, codes ,"A"});  //启动事件
             }
             else
             {
-                if (ee == null) ee = delegate()
+                this.Invoke(new MethodInvoker(delegate()
                 {
                     lab_ErrA.Text = "3级码：残码";
-                };
-                this.Invoke(ee);
+                }));
                 DriveRelay_Event(2,"A"); //剔废数据
                 if (G_Cleaner3)
                     this.Invoke(pickOutHandler, new object[] { 2,"A" });  //由2级码剔除数据
@@ -825,33 +800,28 @@ namespace AnimalDrug
 
         private void serialPort3B_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string codes;
-            MethodInvoker cc = null;
-            MethodInvoker ee = null;
             if (listBox2B.Items.Count < G_Ratio[1]) return;
-            codes = serialPort3B.ReadTo(G_LastCharB[2]);
+            string codes = serialPort3B.ReadTo(G_LastCharB[2]);
             serialPort3B.DiscardInBuffer();
             serialPort3B.DiscardOutBuffer();
             if (G_Regex.IsMatch(codes))
             {
                 if (codes.IndexOf(G_Rescode.Substring(7)) < 24 && G_test == false)    //非测试状态下，rescode号不符则剔废
                 {
-                    if (cc == null) cc = delegate()
+                    this.Invoke(new MethodInvoker(delegate()
                     {
                         lab_ErrB.Text = "3级码：窜品种";
-                    };
-                    this.Invoke(cc);
+                    }));
                     return;
                 }
                 this.Invoke(codeHandler, new object[] { 3, codes, "B" });  //启动事件
             }
             else
             {
-                if (ee == null) ee = delegate()
+                this.Invoke(new MethodInvoker(delegate()
                 {
                     lab_ErrB.Text = "3级码：残码";
-                };
-                this.Invoke(ee);
+                }));
                 DriveRelay_Event(2, "B"); //剔废数据
                 if (G_Cleaner3)
                     this.Invoke(pickOutHandler, new object[] { 2, "B" });  //由2级码剔除数据
@@ -1223,8 +1193,7 @@ namespace AnimalDrug
         /// <param name="e"></param>
         private void serialPort7_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string Last = '\r'.ToString();
-            string getStr = serialPort7.ReadTo(Last);
+            string getStr = serialPort7.ReadTo("\r");
             string getCode = G_Regex.Match(getStr).Value;
             // The lookup touches controls, so it is marshalled to the UI thread.
             this.Invoke(new MethodInvoker(delegate()
