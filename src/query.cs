@@ -290,9 +290,7 @@ namespace AnimalDrug
             //如果查询到
             if (findCode)
             {
-                DialogResult JG;
-                JG = MessageBox.Show("您确定全部解除关联吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (JG != DialogResult.Yes) return;
+                if (MessageBox.Show("您确定全部解除关联吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                 if (queryCodeLevel == 3)
                 {
                     sql = "SELECT Code FROM rescode" + queryDrugid + " WHERE fathercode='" + EscapeSql(TXT_Query.Text.Trim()) + "'";
@@ -493,9 +491,7 @@ namespace AnimalDrug
                     MessageBox.Show("您没有该权限");
                     return;
                 }
-                DialogResult JG;
-                JG = MessageBox.Show("您确定全部解除关联吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (JG != DialogResult.Yes) return;
+                if (MessageBox.Show("您确定全部解除关联吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                 //记录操作
                 SqlServer.ExecuteCommand("INSERT INTO base_record (userid,pageName,buttonName,recordDate,contents) VALUES ('" + EscapeSql(MdiParent.Tag.ToString()) + "','" + this.Text + "','" + btn.Text + "','" + System.DateTime.Now.ToString() + "','" + EscapeSql(TXT_Task.Text) + "')");
                 //执行解绑
@@ -527,8 +523,7 @@ namespace AnimalDrug
         /// <param name="e"></param>
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            string haha = '\r'.ToString();
-            string codes = serialPort1.ReadTo(haha);//读取码
+            string codes = serialPort1.ReadTo("\r");//读取码
             serialPort1.DiscardInBuffer();//清理输入缓存
             serialPort1.DiscardOutBuffer();//清理输出缓存
 

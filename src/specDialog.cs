@@ -85,8 +85,7 @@ namespace AnimalDrug
 
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string s = '\r'.ToString();
-            string str = serialPort1.ReadTo(s);
+            string str = serialPort1.ReadTo("\r");
             string getCode = G_Regex.Match(str).Value;
 
             this.Invoke(new MethodInvoker(() =>
