@@ -30,7 +30,7 @@ namespace AnimalDrug
         }
 
        #region 搜品
-        private void buttonX1_Click(object sender, EventArgs e3)
+        private void buttonX1_Click(object sender, EventArgs e)
         {
             SetEnabled_Event(false);
             btn_export.Enabled = false;
@@ -50,7 +50,7 @@ namespace AnimalDrug
        #endregion
 
        #region 搜任务
-        private void buttonX3_Click(object sender, EventArgs e1)
+        private void buttonX3_Click(object sender, EventArgs e)
         {
             SetEnabled_Event(false);
             btn_export.Enabled = false;
@@ -68,9 +68,9 @@ namespace AnimalDrug
             else if (comboBox4.Text == "已完成")
                 Cmdstr += " AND taskStatus=1";
             if (datePicker2.Checked)
-                Cmdstr += " AND createDate>='" + datePicker2.Value.ToShortDateString() + "'"; ;
+                Cmdstr += " AND createDate>='" + datePicker2.Value.ToShortDateString() + "'";
             if (datePicker3.Checked)
-                Cmdstr += " AND createDate<='" + datePicker3.Value.ToShortDateString() + "'"; ;
+                Cmdstr += " AND createDate<='" + datePicker3.Value.ToShortDateString() + "'";
             Cmdstr += " ORDER BY createDate DESC";
             dataGridView1.DataSource = SqlServer.GetDataSet(Cmdstr);
         }
@@ -218,7 +218,7 @@ namespace AnimalDrug
             backgroundWorker1.RunWorkerAsync(this.saveFileDialog1.FileName);
         }
 
-        public void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e6)
+        public void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
             string get_drugid = dataGridView1.CurrentRow.Cells["drugid"].Value.ToString();
             string get_TaskNO = SqlText(dataGridView1.CurrentRow.Cells["taskno"].Value.ToString());
@@ -232,9 +232,9 @@ namespace AnimalDrug
             int get_parag = get_count / parag_1;                              //xml编号个数
             int get_Ratio2 = parag_1 * Convert.ToInt32(arrayTagratio[arrayTagratio.Length - 1]);
             if (get_parag*parag_1 < get_count) get_parag++;
-            string path_ = Path.GetDirectoryName(e6.Argument.ToString()) + "\\" + Path.GetFileNameWithoutExtension(e6.Argument.ToString());
+            string path_ = Path.GetDirectoryName(e.Argument.ToString()) + "\\" + Path.GetFileNameWithoutExtension(e.Argument.ToString());
             for (int i = 1; i <= get_parag ; i++)
-            using (XmlWriter writer = XmlWriter.Create(path_ + "_" + (i).ToString() + ".xml"))
+            using (XmlWriter writer = XmlWriter.Create(path_ + "_" + i.ToString() + ".xml"))
             {
                 writer.WriteStartDocument();
                 writer.WriteStartElement("DataList");
@@ -245,13 +245,12 @@ namespace AnimalDrug
                 writer.WriteAttributeString("xmlns", "xsi", "", @"http://www.w3.org/2001/XMLSchema-instance");
                 writer.WriteAttributeString("xsi", "noNamespaceSchemaLocation", null, "兽药产品入库数据_生产企业.xsd");
                 ToXMLProduct(writer);
-                ToWriteXml_Event(writer, get_drugid, arrayTagratio, get_TaskNO, (get_Ratio2).ToString(),"boxsign<1");
+                ToWriteXml_Event(writer, get_drugid, arrayTagratio, get_TaskNO, get_Ratio2.ToString(),"boxsign<1");
 
                 if (i == get_parag)
                 {
                     string boxcmdstr = "SELECT count(code) FROM rescode" + get_drugid + " WHERE codelevel=1 AND taskno='" + get_TaskNO + "' AND boxsign=";
-                    int get_count_w=0;
-                    get_count_w = Convert.ToInt32(SqlServer.GetScalar(boxcmdstr + "1"));
+                    int get_count_w = Convert.ToInt32(SqlServer.GetScalar(boxcmdstr + "1"));
                     if (get_count_w > 0)
                     {
                         int Ratio_2 = arrayTagratio.Length == 3 ? Convert.ToInt32(arrayTagratio[2]) / Convert.ToInt32(arrayTagratio[1]) : Convert.ToInt32(arrayTagratio[1]);
@@ -268,7 +267,6 @@ namespace AnimalDrug
                     }
                 }
                 writer.WriteEndElement();
-                writer.Close();
             }
             SqlServer.Close();
         }
@@ -368,19 +366,19 @@ namespace AnimalDrug
             SqlServer.ExecuteCommand(cmdStr);
         }
 
-        private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e7)
+        private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             // Show the progress.
             progressBarX1.Value += 1;
         }
 
-        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e8)
+        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             string getTaskNO= SqlText(dataGridView1.CurrentRow.Cells["taskno"].Value.ToString());
             string cmdStrN = "UPDATE rescode" + dataGridView1.CurrentRow.Cells["drugid"].Value.ToString() + " SET useStatus=2 WHERE taskno='" + getTaskNO + "' AND useStatus=9";
             SqlServer.ExecuteCommand(cmdStrN);
             // A failed export leaves the task's status as it was.
-            if (e8.Error == null)
+            if (e.Error == null)
             {
                 cmdStrN = "UPDATE base_task SET taskStatus=1 WHERE taskNO='" + getTaskNO + "'";
                 SqlServer.ExecuteCommand(cmdStrN);
@@ -389,13 +387,13 @@ namespace AnimalDrug
             SqlServer.Close();
             dataGridView1.Enabled = true;
             progressBarX1.Visible = false;
-            btn_export.Enabled = e8.Error != null;
+            btn_export.Enabled = e.Error != null;
             btn_clean.Enabled = dataGridView1.CurrentRow.Cells["taskstatus"].Value.ToString() == "已导出";
             btn_del.Enabled = true;
             btn_inF.Enabled = true;
             buttonX1.Enabled = true;
             buttonX3.Enabled = true;
-            MessageBox.Show(e8.Error == null ? "完成文件导出" : "错误信息：" + e8.Error.Message);
+            MessageBox.Show(e.Error == null ? "完成文件导出" : "错误信息：" + e.Error.Message);
         }
         #endregion
 
@@ -456,8 +454,6 @@ namespace AnimalDrug
                 }
                 bulkcopy(dtable, "rescode" + drugid);
                 dtable.Clear();
-                streamReader.Close();
-                streamReader.Dispose();
             }
             File.Delete(pathSave + fileName + ".txt");
 
@@ -501,7 +497,7 @@ namespace AnimalDrug
        #endregion
 
        #region 删除任务
-        private void btn_del_Click(object sender, EventArgs e4)
+        private void btn_del_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("您确定要删除该任务吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             DevComponents.DotNetBar.ButtonX SenderS = sender as DevComponents.DotNetBar.ButtonX;
@@ -559,12 +555,12 @@ namespace AnimalDrug
         #endregion
 
         #region 多线程操作 生成备份数据
-        private void backgroundWorker2_ProgressChanged(object sender, ProgressChangedEventArgs e7)
+        private void backgroundWorker2_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             progressBarX1.Value += 1;
         }
 
-        private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e8)
+        private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (progressBarX1.Text == "生成借口数据")
             {
@@ -578,8 +574,8 @@ namespace AnimalDrug
                 string get_taskNO = dataGridView1.CurrentRow.Cells["taskno"].Value.ToString();
                 string cmdStr = "DELETE FROM rescode" + get_Drugid + " WHERE taskNo='" + SqlText(get_taskNO) + "'";//清空任务
                 // The codes are deleted only once their backup was written.
-                if (e8.Error != null)
-                    MessageBox.Show("错误信息：" + e8.Error.Message);
+                if (e.Error != null)
+                    MessageBox.Show("错误信息：" + e.Error.Message);
                 else if (SqlServer.ExecuteCommand(cmdStr) > 0)
                 {
                     dataGridView1.CurrentRow.Cells["taskStatus"].Value = "已清空";
@@ -600,9 +596,9 @@ namespace AnimalDrug
             progressBarX1.Visible = false;
         }
 
-        private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e5)
+        private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            string pathSave = e5.Argument.ToString();
+            string pathSave = e.Argument.ToString();
             if (!Directory.Exists(pathSave)) //如果不存在就创建文件夹
                 Directory.CreateDirectory(pathSave);
             string get_drugid = dataGridView1.CurrentRow.Cells["drugid"].Value.ToString();
