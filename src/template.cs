@@ -14,11 +14,6 @@ namespace AnimalDrug
     {
         private string G_printer;
         /// <summary>
-        /// Unused here; it matches a 24-digit string starting "20" plus what would be a year, month
-        /// and day.
-        /// </summary>
-        private Regex G_Regex = new Regex("20[1-9][0-9][0-1][0-9][0-3][0-9][0-9]{16}");
-        /// <summary>
         /// Payload for the test page. Double-clicking a product replaces it with a timestamp and
         /// that product's fields.
         /// </summary>
@@ -41,8 +36,7 @@ namespace AnimalDrug
         /// </summary>
         private void CodeChange(object sender, EventArgs e)
         {
-            string[] a = new string[2];
-            a = Ctl_PTcode.Text.Split(new Char[]{','});
+            string[] a = Ctl_PTcode.Text.Split(new Char[]{','});
             // A position that fails G_point, such as a half-typed one, leaves the code where it is.
             if (G_point.IsMatch(Ctl_PTcode.Text))
                 pictureBox1.Location = new Point(Convert.ToInt32(a[0]), Convert.ToInt32(a[1]));
@@ -61,16 +55,11 @@ namespace AnimalDrug
             // gives about 8.6pt, so the preview roughly matches the label.
             Ctl_Msg1Lab.Font = new Font("新宋体", Convert.ToSingle(Ctl_Msg1Font.Value / 2.8));
             Ctl_Msg2Lab.Font = new Font("新宋体", Convert.ToSingle(Ctl_Msg2Font.Value / 2.8));
-            bool c1v = Ctl_Msg1Vis.Checked;
-            bool c2v = Ctl_Msg2Vis.Checked;
-            Ctl_Msg1Lab.Visible = c1v;
-            Ctl_Msg2Lab.Visible = c2v;
-            bool prd = Ctl_prDate.Checked;
-            bool vad = Ctl_vaDate.Checked;
-            bool btd = Ctl_btDate.Checked;
-            Ctl_prLab.Visible = prd;
-            Ctl_vaLab.Visible = vad;
-            Ctl_btLab.Visible = btd;
+            Ctl_Msg1Lab.Visible = Ctl_Msg1Vis.Checked;
+            Ctl_Msg2Lab.Visible = Ctl_Msg2Vis.Checked;
+            Ctl_prLab.Visible = Ctl_prDate.Checked;
+            Ctl_vaLab.Visible = Ctl_vaDate.Checked;
+            Ctl_btLab.Visible = Ctl_btDate.Checked;
             // Positions that fail G_point leave the label where it is, so a half-typed coordinate
             // doesn't throw.
             Check_Location(Ctl_Msg1Lab, Ctl_PTtop.Text);
@@ -114,10 +103,8 @@ namespace AnimalDrug
 
         private void radioButton_Checked(object sender, EventArgs e)
         {
-            bool printTotal = radioButton1.Checked;
-            bool getCode = radioButton2.Checked;
-            Ctl_GetPrintTotal.Enabled = printTotal;
-            Ctl_getCode.Enabled = getCode;
+            Ctl_GetPrintTotal.Enabled = radioButton1.Checked;
+            Ctl_getCode.Enabled = radioButton2.Checked;
             // Printing stays disabled until one of the two modes has been picked.
             buttonX4.Enabled = true;
         }
@@ -279,34 +266,34 @@ namespace AnimalDrug
                 // The greedy match runs from "FD" to "{replace", and Substring(2) drops "FD",
                 // which leaves the user's text.
                 getRegex = new Regex("FD.*\\{replace");
-                Ctl_Msg1Vis.Checked = (myReader["msg1ZPL"].ToString().Substring(0, 1)) == "1" ? true : false;
-                Ctl_Msg1Txt.Text = (getRegex.Match(myReader["msg1ZPL"].ToString())).Value.Substring(2).Replace("{replace", "");
-                Ctl_Msg2Vis.Checked = (myReader["msg2ZPL"].ToString().Substring(0, 1) == "1") ? true : false;
-                Ctl_Msg2Txt.Text = (getRegex.Match(myReader["msg2ZPL"].ToString())).Value.Substring(2).Replace("{replace", "");
-                Ctl_prDate.Checked = (myReader["prdateZPL"].ToString().Substring(0, 1)) == "1" ? true : false;
-                Ctl_prTxt.Text = (getRegex.Match(myReader["prdateZPL"].ToString())).Value.Substring(2).Replace("{replace", "");
-                Ctl_vaDate.Checked = (myReader["vadateZPL"].ToString().Substring(0, 1)) == "1" ? true : false;
-                Ctl_vaTxt.Text = (getRegex.Match(myReader["vadateZPL"].ToString())).Value.Substring(2).Replace("{replace", "");
-                Ctl_btDate.Checked = (myReader["btdateZPL"].ToString().Substring(0, 1)) == "1" ? true : false;
-                Ctl_baTxt.Text = (getRegex.Match(myReader["btdateZPL"].ToString())).Value.Substring(2).Replace("{replace", "");
+                Ctl_Msg1Vis.Checked = myReader["msg1ZPL"].ToString().Substring(0, 1) == "1";
+                Ctl_Msg1Txt.Text = getRegex.Match(myReader["msg1ZPL"].ToString()).Value.Substring(2).Replace("{replace", "");
+                Ctl_Msg2Vis.Checked = myReader["msg2ZPL"].ToString().Substring(0, 1) == "1";
+                Ctl_Msg2Txt.Text = getRegex.Match(myReader["msg2ZPL"].ToString()).Value.Substring(2).Replace("{replace", "");
+                Ctl_prDate.Checked = myReader["prdateZPL"].ToString().Substring(0, 1) == "1";
+                Ctl_prTxt.Text = getRegex.Match(myReader["prdateZPL"].ToString()).Value.Substring(2).Replace("{replace", "");
+                Ctl_vaDate.Checked = myReader["vadateZPL"].ToString().Substring(0, 1) == "1";
+                Ctl_vaTxt.Text = getRegex.Match(myReader["vadateZPL"].ToString()).Value.Substring(2).Replace("{replace", "");
+                Ctl_btDate.Checked = myReader["btdateZPL"].ToString().Substring(0, 1) == "1";
+                Ctl_baTxt.Text = getRegex.Match(myReader["btdateZPL"].ToString()).Value.Substring(2).Replace("{replace", "");
                 // "A@N,24," becomes "24," after Substring(4), then "24" once the comma is removed.
                 getRegex = new Regex("A@N,[1-9]\\d*,");
-                Ctl_Msg1Font.Value = Convert.ToInt32((getRegex.Match(myReader["msg1ZPL"].ToString())).Value.Substring(4).Replace(",", ""));
-                Ctl_Msg2Font.Value = Convert.ToInt32((getRegex.Match(myReader["msg2ZPL"].ToString())).Value.Substring(4).Replace(",", ""));
-                integerInput1.Value = Convert.ToInt32((getRegex.Match(myReader["prdateZPL"].ToString())).Value.Substring(4).Replace(",", ""));
-                integerInput2.Value = Convert.ToInt32((getRegex.Match(myReader["vadateZPL"].ToString())).Value.Substring(4).Replace(",", ""));
-                integerInput3.Value = Convert.ToInt32((getRegex.Match(myReader["btdateZPL"].ToString())).Value.Substring(4).Replace(",", ""));
+                Ctl_Msg1Font.Value = Convert.ToInt32(getRegex.Match(myReader["msg1ZPL"].ToString()).Value.Substring(4).Replace(",", ""));
+                Ctl_Msg2Font.Value = Convert.ToInt32(getRegex.Match(myReader["msg2ZPL"].ToString()).Value.Substring(4).Replace(",", ""));
+                integerInput1.Value = Convert.ToInt32(getRegex.Match(myReader["prdateZPL"].ToString()).Value.Substring(4).Replace(",", ""));
+                integerInput2.Value = Convert.ToInt32(getRegex.Match(myReader["vadateZPL"].ToString()).Value.Substring(4).Replace(",", ""));
+                integerInput3.Value = Convert.ToInt32(getRegex.Match(myReader["btdateZPL"].ToString()).Value.Substring(4).Replace(",", ""));
                 // "FO100,20" becomes "100,20", and "FO0,20" becomes "0,20".
                 getRegex = new Regex("FO\\d+,\\d+");
-                Ctl_PTtop.Text = (getRegex.Match(myReader["msg1ZPL"].ToString())).Value.Substring(2);
-                Ctl_PTdown.Text = (getRegex.Match(myReader["msg2ZPL"].ToString())).Value.Substring(2);
-                Ctl_PTprd.Text = (getRegex.Match(myReader["prdateZPL"].ToString())).Value.Substring(2);
-                Ctl_PTvad.Text = (getRegex.Match(myReader["vadateZPL"].ToString())).Value.Substring(2);
-                Ctl_PTbtd.Text = (getRegex.Match(myReader["btdateZPL"].ToString())).Value.Substring(2);
-                Ctl_PTcode.Text = (getRegex.Match(myReader["codeZPL"].ToString())).Value.Substring(2);
+                Ctl_PTtop.Text = getRegex.Match(myReader["msg1ZPL"].ToString()).Value.Substring(2);
+                Ctl_PTdown.Text = getRegex.Match(myReader["msg2ZPL"].ToString()).Value.Substring(2);
+                Ctl_PTprd.Text = getRegex.Match(myReader["prdateZPL"].ToString()).Value.Substring(2);
+                Ctl_PTvad.Text = getRegex.Match(myReader["vadateZPL"].ToString()).Value.Substring(2);
+                Ctl_PTbtd.Text = getRegex.Match(myReader["btdateZPL"].ToString()).Value.Substring(2);
+                Ctl_PTcode.Text = getRegex.Match(myReader["codeZPL"].ToString()).Value.Substring(2);
                 // Only one digit after "BQ,3," is captured, and Substring(5) keeps that digit.
                 getRegex = new Regex("BQ,3,[1-9]");
-                Ctl_CodeSize.Value = Convert.ToInt32((getRegex.Match(myReader["codeZPL"].ToString())).Value.Substring(5));
+                Ctl_CodeSize.Value = Convert.ToInt32(getRegex.Match(myReader["codeZPL"].ToString()).Value.Substring(5));
                 Ctl_PrintNum.Value = (int)myReader["printNum"];
                 myReader.Close();
                 myReader.Dispose();
@@ -378,9 +365,9 @@ namespace AnimalDrug
                     return;
                 }
                 sqlStr = "SELECT parag FROM " + SqlName("rescode" + drugid) + " WHERE code='" + SqlText(Ctl_getCode.Text) + "'";
-                object klx = SqlServer.GetScalar(sqlStr);
+                object parag = SqlServer.GetScalar(sqlStr);
                 // A code that is not in this product's table is not printed.
-                if (klx == null)
+                if (parag == null)
                 {
                     MessageBox.Show("输入的码不存在");
                     return;
