@@ -19,8 +19,6 @@ namespace AnimalDrug
                 return;
             }
 
-            int nJobId = format.PrintJobCounter;
-
             format.PrintSetup.IdenticalCopiesOfLabel = Convert.ToInt32(GetTable.Rows[0]["printNum"]);
 
             // Only substrings present in the template are set, so a template without productName
