@@ -81,7 +81,7 @@ namespace AnimalDrug {
             this.buttonX5 = new DevComponents.DotNetBar.ButtonX();
             this.serialPort7 = new System.IO.Ports.SerialPort(this.components);
             this.Ctl_box = new System.Windows.Forms.CheckBox();
-            this.textBox1 = new System.Windows.Forms.ComboBox();
+            this.comboBox1 = new System.Windows.Forms.ComboBox();
             this.contextMenuStrip1.SuspendLayout();
             this.panelEx7.SuspendLayout();
             this.panelEx6.SuspendLayout();
@@ -273,7 +273,7 @@ namespace AnimalDrug {
             // panelEx1
             // 
             this.panelEx1.CanvasColor = System.Drawing.SystemColors.Control;
-            this.panelEx1.Controls.Add(this.textBox1);
+            this.panelEx1.Controls.Add(this.comboBox1);
             this.panelEx1.Controls.Add(this.buttonX1);
             this.panelEx1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.panelEx1.Location = new System.Drawing.Point(42, 16);
@@ -838,15 +838,15 @@ namespace AnimalDrug {
             this.Ctl_box.UseVisualStyleBackColor = true;
             this.Ctl_box.CheckedChanged += new System.EventHandler(this.Ctl_box_CheckedChanged);
             // 
-            // textBox1
+            // comboBox1
             // 
-            this.textBox1.DisplayMember = "taskno";
-            this.textBox1.FormattingEnabled = true;
-            this.textBox1.Location = new System.Drawing.Point(74, 16);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(161, 20);
-            this.textBox1.TabIndex = 11;
-            this.textBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.comboBox1.DisplayMember = "taskno";
+            this.comboBox1.FormattingEnabled = true;
+            this.comboBox1.Location = new System.Drawing.Point(74, 16);
+            this.comboBox1.Name = "comboBox1";
+            this.comboBox1.Size = new System.Drawing.Size(161, 20);
+            this.comboBox1.TabIndex = 11;
+            this.comboBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox1_KeyPress);
             // 
             // related
             // 
@@ -977,6 +977,6 @@ namespace AnimalDrug {
         private ButtonX buttonX5;
         private System.IO.Ports.SerialPort serialPort7;
         private CheckBox Ctl_box;
-        private ComboBox textBox1;
+        private ComboBox comboBox1;
     }
 }

@@ -388,7 +388,7 @@ namespace AnimalDrug
         {
             SetDefault_Event();
             string str;
-            string taskNo = textBox1.Text.Trim();
+            string taskNo = comboBox1.Text.Trim();
             if (taskNo.Length < 1)
             {
                 buttonX2.Enabled = false;
@@ -598,7 +598,7 @@ namespace AnimalDrug
                 G_RunStatus = 1;    //进入运行状态
                 buttonX2.Image = AnimalDrug.Properties.Resources.pause;
                 buttonX2.Text = "运行中";
-                textBox1.Enabled = false;
+                comboBox1.Enabled = false;
                 buttonX1.Enabled = false;
                 PLC_Run(G_PLC_run);
             }
@@ -630,7 +630,7 @@ namespace AnimalDrug
                 buttonX2.Image = AnimalDrug.Properties.Resources.start;
                 buttonX2.Text = "暂停中";
                 buttonX1.Enabled = true;
-                textBox1.Enabled = true;
+                comboBox1.Enabled = true;
             }
         }
 
@@ -1039,11 +1039,11 @@ namespace AnimalDrug
             }
             //combox装载
 
-            textBox1.DataSource = SqlServer.GetDataSet("SELECT taskno FROM base_task WHERE taskstatus=0");
+            comboBox1.DataSource = SqlServer.GetDataSet("SELECT taskno FROM base_task WHERE taskstatus=0");
             SqlServer.Close();
         }
 
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void comboBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r') buttonX1_Click(sender, e);
         }

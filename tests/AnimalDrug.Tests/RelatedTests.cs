@@ -31,7 +31,7 @@ namespace AnimalDrug.Tests
 
         public void Load(string taskNo)
         {
-            Host.Get<ComboBox>(Screen, "textBox1").Text = taskNo;
+            Host.Get<ComboBox>(Screen, "comboBox1").Text = taskNo;
             Host.Click(Screen, "buttonX1");
         }
 
@@ -109,8 +109,8 @@ namespace AnimalDrug.Tests
             {
                 line.Load("T2");
                 Assert.Equal(new[] { 2, 2 }, Host.Get<int[]>(line.Screen, "G_Ratio"));
-                Host.Get<ComboBox>(line.Screen, "textBox1").Text = "T1";
-                Host.Call(line.Screen, "textBox1_KeyPress", null, new KeyPressEventArgs('\r'));
+                Host.Get<ComboBox>(line.Screen, "comboBox1").Text = "T1";
+                Host.Call(line.Screen, "comboBox1_KeyPress", null, new KeyPressEventArgs('\r'));
                 Assert.Equal("药品1", line.Label("Lab_ProductName"));
                 Assert.Equal("1:2", line.Label("Lab_tagRatio"));
                 Assert.Equal("00001", line.Label("Lab_markNum"));

@@ -36,7 +36,7 @@ namespace AnimalDrug.Tests
                 related production = Host.Open<related>(main, "生产关联");
                 var port = Host.Get<System.IO.Ports.SerialPort>(production, "serialPort7");
                 Assert.True(port.IsOpen);
-                Host.Get<ComboBox>(production, "textBox1").Text = "RW2401";
+                Host.Get<ComboBox>(production, "comboBox1").Text = "RW2401";
                 Host.Click(production, "buttonX1");
                 Host.Click(production, "buttonX2");
                 Host.Open<task>(main, "任务管理");
