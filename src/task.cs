@@ -476,11 +476,9 @@ namespace AnimalDrug
                 bulkCopy.BatchSize = 10000;
                 bulkCopy.BulkCopyTimeout = 60;
                 bulkCopy.DestinationTableName = tName;
-                string columnName;
-                foreach (DataColumn drow in Dtable.Columns)
+                foreach (DataColumn column in Dtable.Columns)
                 {
-                    columnName = drow.ColumnName;
-                    bulkCopy.ColumnMappings.Add(columnName, columnName);
+                    bulkCopy.ColumnMappings.Add(column.ColumnName, column.ColumnName);
                 }
                 bulkCopy.WriteToServer(Dtable);
             }
