@@ -36,10 +36,8 @@ namespace AnimalDrug
         /// </summary>
         private void CodeChange(object sender, EventArgs e)
         {
-            string[] a = Ctl_PTcode.Text.Split(new Char[]{','});
             // A position that fails G_point, such as a half-typed one, leaves the code where it is.
-            if (G_point.IsMatch(Ctl_PTcode.Text))
-                pictureBox1.Location = new Point(Convert.ToInt32(a[0]), Convert.ToInt32(a[1]));
+            Check_Location(pictureBox1, Ctl_PTcode.Text);
             pictureBox1.Width = 40 * Ctl_CodeSize.Value;
             pictureBox1.Height = 40 * Ctl_CodeSize.Value;
         }
@@ -69,7 +67,7 @@ namespace AnimalDrug
             Check_Location(Ctl_btLab, Ctl_PTbtd.Text);
         }
 
-        private void Check_Location(Label get_lab, String txtPoint)
+        private void Check_Location(Control get_lab, String txtPoint)
         {
             if (!G_point.IsMatch(txtPoint)) return;
             string[] a = txtPoint.Split(new Char[]{','});
