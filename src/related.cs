@@ -1227,7 +1227,7 @@ namespace AnimalDrug
             string str = "DELETE FROM " + G_Rescode + " WHERE Code IN (";
             // When the list ends before the group does, only the items from start to the end are
             // removed.
-            int indexNum = lb.Items.Count - start < G_Ratio[0] ? lb.Items.Count - start : G_Ratio[0];
+            int indexNum = Math.Min(lb.Items.Count - start, G_Ratio[0]);
             for (int i = 0; i < indexNum; i++)
             {
                 str +=  "'"+SqlLiteral(lb.Items[start].ToString())+"',";
