@@ -17,21 +17,19 @@ namespace AnimalDrug.Tests
             return screen;
         }
 
-        static T Control<T>(template screen, string name) { return Host.Get<T>(screen, name); }
-
         /// <summary>Picks a level (which loads its template, or says there is none) and saves the editor's fields.</summary>
         static string Save(template screen, int levelIndex, string msg1, int codeSize, int printNum)
         {
             using (var dialogs = new Dialogs())
             {
-                Control<ComboBox>(screen, "Ctl_CodeLevel").SelectedIndex = levelIndex;
-                Control<TextBox>(screen, "Ctl_Msg1Txt").Text = msg1;
-                Control<CheckBox>(screen, "Ctl_Msg1Vis").Checked = true;
-                Control<TextBox>(screen, "Ctl_PTtop").Text = "30,40";
-                Control<IntegerInput>(screen, "Ctl_Msg1Font").Value = 36;
-                Control<TextBox>(screen, "Ctl_PTcode").Text = "0,20";
-                Control<IntegerInput>(screen, "Ctl_CodeSize").Value = codeSize;
-                Control<IntegerInput>(screen, "Ctl_PrintNum").Value = printNum;
+                Host.Get<ComboBox>(screen, "Ctl_CodeLevel").SelectedIndex = levelIndex;
+                Host.Get<TextBox>(screen, "Ctl_Msg1Txt").Text = msg1;
+                Host.Get<CheckBox>(screen, "Ctl_Msg1Vis").Checked = true;
+                Host.Get<TextBox>(screen, "Ctl_PTtop").Text = "30,40";
+                Host.Get<IntegerInput>(screen, "Ctl_Msg1Font").Value = 36;
+                Host.Get<TextBox>(screen, "Ctl_PTcode").Text = "0,20";
+                Host.Get<IntegerInput>(screen, "Ctl_CodeSize").Value = codeSize;
+                Host.Get<IntegerInput>(screen, "Ctl_PrintNum").Value = printNum;
                 Host.Click(screen, "buttonX2");
                 return dialogs.Last;
             }
@@ -44,9 +42,9 @@ namespace AnimalDrug.Tests
             Host.Product(1, "501", "1:2");
             Host.Product(2, "502", "1:5");
             template screen = OpenTemplate();
-            Control<TextBox>(screen, "textBox6").Text = "药品1";
+            Host.Get<TextBox>(screen, "textBox6").Text = "药品1";
             Host.Click(screen, "buttonX3");
-            Assert.Equal("501", Control<DataGridView>(screen, "dataGridView1").Rows.Cast<DataGridViewRow>().Single().Cells["drugid"].Value);
+            Assert.Equal("501", Host.Get<DataGridView>(screen, "dataGridView1").Rows.Cast<DataGridViewRow>().Single().Cells["drugid"].Value);
         }
 
         [Fact]
@@ -54,22 +52,22 @@ namespace AnimalDrug.Tests
         {
             Host.Reset();
             template screen = OpenTemplate();
-            Control<TextBox>(screen, "Ctl_PTcode").Text = "50,60";
-            Control<IntegerInput>(screen, "Ctl_CodeSize").Value = 3;
-            var code = Control<PictureBox>(screen, "pictureBox1");
+            Host.Get<TextBox>(screen, "Ctl_PTcode").Text = "50,60";
+            Host.Get<IntegerInput>(screen, "Ctl_CodeSize").Value = 3;
+            var code = Host.Get<PictureBox>(screen, "pictureBox1");
             Assert.Equal(new Rectangle(50, 60, 120, 120), code.Bounds);
-            Control<TextBox>(screen, "Ctl_PTcode").Text = "70,";
-            Control<IntegerInput>(screen, "Ctl_CodeSize").Value = 2;
+            Host.Get<TextBox>(screen, "Ctl_PTcode").Text = "70,";
+            Host.Get<IntegerInput>(screen, "Ctl_CodeSize").Value = 2;
             Assert.Equal(new Rectangle(50, 60, 80, 80), code.Bounds);
 
-            Control<TextBox>(screen, "Ctl_PTtop").Text = "30,40";
-            Control<TextBox>(screen, "Ctl_Msg1Txt").Text = " 第一行 ";
-            Control<CheckBox>(screen, "Ctl_Msg1Vis").Checked = true;
-            var label = Control<Label>(screen, "Ctl_Msg1Lab");
+            Host.Get<TextBox>(screen, "Ctl_PTtop").Text = "30,40";
+            Host.Get<TextBox>(screen, "Ctl_Msg1Txt").Text = " 第一行 ";
+            Host.Get<CheckBox>(screen, "Ctl_Msg1Vis").Checked = true;
+            var label = Host.Get<Label>(screen, "Ctl_Msg1Lab");
             Assert.Equal("第一行", label.Text);
             Assert.Equal(new Point(30, 40), label.Location);
-            Control<TextBox>(screen, "Ctl_PTtop").Text = "0,5";
-            Control<CheckBox>(screen, "Ctl_Msg1Vis").Checked = false;
+            Host.Get<TextBox>(screen, "Ctl_PTtop").Text = "0,5";
+            Host.Get<CheckBox>(screen, "Ctl_Msg1Vis").Checked = false;
             Assert.Equal(new Point(30, 40), label.Location);
             Assert.False(label.Visible);
         }
@@ -85,26 +83,26 @@ namespace AnimalDrug.Tests
             Assert.Equal("模版保存成功", Save(screen, 1, "监管码", 4, 2));
             Assert.Equal(2, Host.Scalar("SELECT printNum FROM base_print WHERE productid=99999 AND codeLevel=2"));
 
-            Control<TextBox>(screen, "Ctl_Msg1Txt").Text = "changed";
-            Control<IntegerInput>(screen, "Ctl_CodeSize").Value = 1;
-            Control<IntegerInput>(screen, "Ctl_PrintNum").Value = 9;
+            Host.Get<TextBox>(screen, "Ctl_Msg1Txt").Text = "changed";
+            Host.Get<IntegerInput>(screen, "Ctl_CodeSize").Value = 1;
+            Host.Get<IntegerInput>(screen, "Ctl_PrintNum").Value = 9;
             using (var dialogs = new Dialogs())
             {
-                Control<ComboBox>(screen, "Ctl_CodeLevel").SelectedIndex = 2;
+                Host.Get<ComboBox>(screen, "Ctl_CodeLevel").SelectedIndex = 2;
                 Assert.Equal("无 (通用模板) 的 三级码 模板", dialogs.Last);
             }
-            Control<ComboBox>(screen, "Ctl_CodeLevel").SelectedIndex = 1;
-            Assert.Equal("监管码", Control<TextBox>(screen, "Ctl_Msg1Txt").Text);
-            Assert.True(Control<CheckBox>(screen, "Ctl_Msg1Vis").Checked);
-            Assert.Equal("30,40", Control<TextBox>(screen, "Ctl_PTtop").Text);
-            Assert.Equal(36, Control<IntegerInput>(screen, "Ctl_Msg1Font").Value);
-            Assert.Equal("0,20", Control<TextBox>(screen, "Ctl_PTcode").Text);
-            Assert.Equal(4, Control<IntegerInput>(screen, "Ctl_CodeSize").Value);
-            Assert.Equal(2, Control<IntegerInput>(screen, "Ctl_PrintNum").Value);
+            Host.Get<ComboBox>(screen, "Ctl_CodeLevel").SelectedIndex = 1;
+            Assert.Equal("监管码", Host.Get<TextBox>(screen, "Ctl_Msg1Txt").Text);
+            Assert.True(Host.Get<CheckBox>(screen, "Ctl_Msg1Vis").Checked);
+            Assert.Equal("30,40", Host.Get<TextBox>(screen, "Ctl_PTtop").Text);
+            Assert.Equal(36, Host.Get<IntegerInput>(screen, "Ctl_Msg1Font").Value);
+            Assert.Equal("0,20", Host.Get<TextBox>(screen, "Ctl_PTcode").Text);
+            Assert.Equal(4, Host.Get<IntegerInput>(screen, "Ctl_CodeSize").Value);
+            Assert.Equal(2, Host.Get<IntegerInput>(screen, "Ctl_PrintNum").Value);
 
-            using (new Dialogs()) Control<ComboBox>(screen, "Ctl_CodeLevel").SelectedIndex = 2;
+            using (new Dialogs()) Host.Get<ComboBox>(screen, "Ctl_CodeLevel").SelectedIndex = 2;
             Host.SelectRow(screen, 1, true);
-            Assert.DoesNotContain("三级码", Control<ComboBox>(screen, "Ctl_CodeLevel").Items.Cast<string>());
+            Assert.DoesNotContain("三级码", Host.Get<ComboBox>(screen, "Ctl_CodeLevel").Items.Cast<string>());
         }
 
         [Fact]
@@ -128,8 +126,8 @@ namespace AnimalDrug.Tests
             {
                 Host.Ini("system.printer=" + printer.Port);
                 template screen = OpenTemplate();
-                Control<CheckBox>(screen, "Ctl_Msg1Vis").Checked = true;
-                Control<TextBox>(screen, "Ctl_Msg1Txt").Text = "兽药";
+                Host.Get<CheckBox>(screen, "Ctl_Msg1Vis").Checked = true;
+                Host.Get<TextBox>(screen, "Ctl_Msg1Txt").Text = "兽药";
                 Host.Click(screen, "buttonX1");
                 string zpl = printer.ReadText();
                 Assert.StartsWith("^XA^CI28^FO", zpl);
@@ -150,18 +148,18 @@ namespace AnimalDrug.Tests
                 Host.Ini("system.printer=" + printer.Port);
                 template screen = OpenTemplate();
                 Host.SelectRow(screen, 0, true);
-                Control<ComboBox>(screen, "Ctl_GetLevel").SelectedIndex = 0;
-                Control<RadioButton>(screen, "radioButton1").Checked = true;
-                Control<NumericUpDown>(screen, "Ctl_GetPrintTotal").Value = 2;
+                Host.Get<ComboBox>(screen, "Ctl_GetLevel").SelectedIndex = 0;
+                Host.Get<RadioButton>(screen, "radioButton1").Checked = true;
+                Host.Get<NumericUpDown>(screen, "Ctl_GetPrintTotal").Value = 2;
                 Host.Click(screen, "buttonX4");
                 string zpl = printer.ReadText();
                 Assert.Contains(Host.Code(1) + "，品名1，兽药字1，说明^FS^XZ", zpl);
                 Assert.Contains(Host.Code(2), zpl);
                 Assert.Equal(new[] { Host.Code(1), Host.Code(2) }, Host.Column("SELECT code FROM rescode501 WHERE printStatus=1 ORDER BY code"));
 
-                Control<RadioButton>(screen, "radioButton2").Checked = true;
-                Control<TextBox>(screen, "Ctl_getCode").Text = Host.Code(9);
-                Control<ComboBox>(screen, "Ctl_GetLevel").SelectedIndex = 0;
+                Host.Get<RadioButton>(screen, "radioButton2").Checked = true;
+                Host.Get<TextBox>(screen, "Ctl_getCode").Text = Host.Code(9);
+                Host.Get<ComboBox>(screen, "Ctl_GetLevel").SelectedIndex = 0;
                 Host.Click(screen, "buttonX4");
                 Assert.Contains(Host.Code(9), printer.ReadText());
                 Assert.Equal(1, Host.Scalar("SELECT printStatus FROM rescode501 WHERE code='" + Host.Code(9) + "'"));
@@ -175,13 +173,13 @@ namespace AnimalDrug.Tests
             Host.Product(1, "501", "1:2");
             template screen = OpenTemplate();
             Host.SelectRow(screen, 0, true);
-            Control<RadioButton>(screen, "radioButton2").Checked = true;
-            Control<TextBox>(screen, "Ctl_getCode").Text = "123";
+            Host.Get<RadioButton>(screen, "radioButton2").Checked = true;
+            Host.Get<TextBox>(screen, "Ctl_getCode").Text = "123";
             using (var dialogs = new Dialogs())
             {
                 Host.Click(screen, "buttonX4");
                 Assert.Equal("必须选择包装层级", dialogs.Last);
-                Control<ComboBox>(screen, "Ctl_GetLevel").SelectedIndex = 0;
+                Host.Get<ComboBox>(screen, "Ctl_GetLevel").SelectedIndex = 0;
                 Host.Click(screen, "buttonX4");
                 Assert.Equal("无模板，请先设定模板！", dialogs.Last);
                 Host.Exec("INSERT INTO base_print VALUES (1,1,1,'','1','0','0','0','0','^MD10')");
