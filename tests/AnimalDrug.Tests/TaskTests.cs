@@ -19,8 +19,6 @@ namespace AnimalDrug.Tests
 
         static DataGridView Grid(task screen) { return Host.Get<DataGridView>(screen, "dataGridView1"); }
 
-        static void Select(task screen, int row, bool doubleClick = false) { Host.SelectRow(screen, row, doubleClick); }
-
         /// <summary>A 1:2 product whose task T1 was produced: 4 units in boxes 101 and 102.</summary>
         static void ProducedTask(int status = 0)
         {
@@ -39,7 +37,7 @@ namespace AnimalDrug.Tests
         {
             task screen = OpenTask(tags);
             Host.Click(screen, "buttonX3");
-            Select(screen, 0);
+            Host.SelectRow(screen, 0, false);
             return screen;
         }
 
@@ -92,7 +90,7 @@ namespace AnimalDrug.Tests
             Host.Product(1, "501", "1:2");
             task screen = OpenTask();
             Host.Click(screen, "buttonX1");
-            Select(screen, 0, true);
+            Host.SelectRow(screen, 0, true);
             Host.Get<TextBox>(screen, "Ctl_taskNO").Text = "N1";
             Host.Get<TextBox>(screen, "Ctl_bacthNo").Text = "B7";
             Host.Get<DateTimePicker>(screen, "Ctl_produceDate").Value = new DateTime(2026, 3, 1);
@@ -101,7 +99,7 @@ namespace AnimalDrug.Tests
             Assert.Equal(new DateTime(2028, 2, 29), Host.Scalar("SELECT validDate FROM base_task WHERE taskNo='N1'"));
 
             Host.Click(screen, "buttonX3");
-            Select(screen, 0, true);
+            Host.SelectRow(screen, 0, true);
             Assert.False(Host.Get<TextBox>(screen, "Ctl_taskNO").Enabled);
             Host.Get<TextBox>(screen, "Ctl_bacthNo").Text = "B8";
             Host.Get<DateTimePicker>(screen, "Ctl_produceDate").Value = new DateTime(2026, 4, 1);
@@ -121,9 +119,9 @@ namespace AnimalDrug.Tests
             Host.Click(screen, "buttonX1");
             using (var dialogs = new Dialogs())
             {
-                Select(screen, 1, true);
+                Host.SelectRow(screen, 1, true);
                 Assert.Equal("无比例关系，填写比例关系后操作", dialogs.Last);
-                Select(screen, 0, true);
+                Host.SelectRow(screen, 0, true);
                 Host.Click(screen, "buttonX2");
                 Assert.Equal("任务号不能为空", dialogs.Last);
                 Host.Get<TextBox>(screen, "Ctl_taskNO").Text = "USED";
@@ -147,7 +145,7 @@ namespace AnimalDrug.Tests
             var expected = new[] { new DateTime(2027, 12, 31), new DateTime(2026, 6, 30), new DateTime(2026, 1, 30) };
             for (int row = 0; row < 3; row++)
             {
-                Select(screen, row, true);
+                Host.SelectRow(screen, row, true);
                 produce.Value = new DateTime(2025, 12, 31);
                 produce.Value = new DateTime(2026, 1, 1);
                 Assert.Equal(expected[row], valid.Value.Date);
@@ -207,7 +205,7 @@ namespace AnimalDrug.Tests
                 dialogs.OnDialog = form => SaveAs(screen, Path.Combine(Path.GetTempPath(), "refused" + Guid.NewGuid().ToString("N") + ".xml"));
                 Func<string, string> export = taskNo =>
                 {
-                    Select(screen, order.IndexOf(taskNo));
+                    Host.SelectRow(screen, order.IndexOf(taskNo), false);
                     Host.Click(screen, "btn_export");
                     return dialogs.Last;
                 };
@@ -235,14 +233,14 @@ namespace AnimalDrug.Tests
                 Assert.Equal(6, Host.Scalar("SELECT COUNT(code) FROM rescode501"));
                 Directory.Delete(backup);
 
-                Select(screen, 0);
+                Host.SelectRow(screen, 0, false);
                 Host.Click(screen, "btn_clean");
                 Host.WaitFor(() => dialogs.Last == "操作成功");
                 Assert.True(File.Exists(backup));
                 Assert.Equal(0, Host.Scalar("SELECT COUNT(code) FROM rescode501"));
                 Assert.Equal(2, Host.Scalar("SELECT taskStatus FROM base_task WHERE taskNo='T1'"));
 
-                Select(screen, 0);
+                Host.SelectRow(screen, 0, false);
                 Host.Click(screen, "btn_repeat");
                 Assert.Equal("完成重复导入", dialogs.Last);
             }
@@ -306,7 +304,7 @@ namespace AnimalDrug.Tests
             Host.Product(1, "501", "1:2");
             task screen = OpenTask();
             Host.Click(screen, "buttonX1");
-            Select(screen, 0);
+            Host.SelectRow(screen, 0, false);
             Host.Call(screen, "复制ToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal("药品1", Clipboard.GetText());
             Grid(screen).CurrentCell = Grid(screen).Rows[0].Cells["taskNo"];
